@@ -1,0 +1,50 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Almenix.Opr.Instrumentation;
+
+namespace Almenix.Ce.Controls
+{
+
+    /// <summary>
+    /// Paints each row's image centred in its cell at the image's own size. Every item in the bound
+    /// list must implement IImageContainer, or the cast throws when ToList enumerates it.
+    /// </summary>
+    public class DataGridImageColumn : DataGridColumnStyle
+    {
+        private Image _addImage = null;
+
+        public Image Image
+        {
+            get { return _addImage; }
+            set { _addImage = value; }
+        }
+
+
+        protected override void Paint(Graphics g, Rectangle bounds, CurrencyManager source, int rowNum, Brush backBrush, Brush foreBrush,
+            bool alignToRight)
+        {
+            g.FillRectangle(backBrush, bounds);
+
+            // The whole list is cast and copied on every cell paint, and rowNum indexes that copy.
+            var bu = ((IEnumerable<IImageContainer>) ((IEnumerable) source.List).Cast<IImageContainer>()).ToList();
+
+            Image img = bu[rowNum].Image;
+
+            if (img != null)
+            {
+                //Half of the remaining space
+                int xCoordinate = bounds.X + ((bounds.Width - img.Width)/2);
+                // A 100 px wide cell with a 40 px image gives an offset of 30; an image larger
+                // than the cell gives a negative offset.
+                int yCoordinate = bounds.Y + ((bounds.Height - img.Height)/2);
+
+                g.DrawImage(img, xCoordinate, yCoordinate);
+            }
+        }
+    }
+}

@@ -1,0 +1,230 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Almenix.Ce.Controls
+{
+    public sealed class OxRoundedButton : Control
+    {
+        private int _border;
+        private Image _buttonImage;
+        private int _radius;
+        private ItemAlignment _textAlign = ItemAlignment.MiddleRight;
+        private ItemAlignment _imageAlign = ItemAlignment.MiddleLeft;
+
+        public OxRoundedButton()
+        {
+            Size = new Size(50, 22);
+            Padding = new Padding();
+            BackColor = SystemColors.Control;
+
+            _textAlign = ItemAlignment.MiddleRight;
+            _imageAlign = ItemAlignment.MiddleLeft;
+        }
+
+        public int Border
+        {
+            get { return _border; }
+            set
+            {
+                _border = value;
+                Invalidate();
+            }
+        }
+
+        public Image Image
+        {
+            get { return _buttonImage; }
+            set
+            {
+                _buttonImage = value;
+                Invalidate();
+            }
+        }
+
+        /// <summary>
+        /// This auto-property hides Control.Padding without forwarding to it, so setting it neither
+        /// changes layout nor triggers a repaint.
+        /// </summary>
+        public Padding Padding { get; set; }
+
+        public ItemAlignment TextAlign
+        {
+            get { return _textAlign; }
+            set
+            {
+                _textAlign = value;
+                Invalidate();
+            }
+        }
+
+        public ItemAlignment ImageAlign
+        {
+            get { return _imageAlign; }
+            set
+            {
+                _imageAlign = value;
+                Invalidate();
+            }
+        }
+
+        public DialogResult DialogResult { get; set; }
+
+        /// <summary>
+        /// Hides Control.Text to add a repaint. Code holding the button as a Control sets base.Text
+        /// directly and skips this setter.
+        /// </summary>
+        public new string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                base.Text = value;
+                Invalidate();
+            }
+        }
+
+        /// <summary>
+        /// As with Text, only calls made through an OxRoundedButton reference repaint here.
+        /// </summary>
+        public new bool Enabled
+        {
+            get { return base.Enabled; }
+            set
+            {
+                base.Enabled = value;
+                Invalidate();
+            }
+        }
+
+        public int Radius
+        {
+            get { return _radius; }
+            set
+            {
+                _radius = value;
+                Invalidate();
+            }
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            Invalidate();
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            Invalidate();
+        }
+
+        protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
+        {
+            e.Graphics.Clear(BackColor);
+
+            CreateArc(0.0F, 90.0F, 100, 10, 10, 10, 1);
+        }
+
+        #region Utilites drawin
+
+        /// <summary>
+        /// Places an inner box within an outer one. Left and top alignments use the padding edge,
+        /// centre ignores padding, and right and bottom subtract it. Any value not listed as left
+        /// or centre counts as right, and likewise for bottom. Example: outer 50x22, inner 16x16,
+        /// MiddleLeft and left padding 2 give (2,3). Results go negative when the inner box is
+        /// larger than the outer.
+        /// </summary>
+        public static Point GetLocation(Size outerSize, Size innerSize, ItemAlignment alignment, Padding padding)
+        {
+            int left;
+            if (alignment == ItemAlignment.MiddleLeft ||
+                alignment == ItemAlignment.BottomLeft ||
+                alignment == ItemAlignment.TopLeft)
+            {
+                left = padding.Left;
+            }
+            else if (alignment == ItemAlignment.MiddleCenter ||
+                    alignment == ItemAlignment.BottomCenter ||
+                    alignment == ItemAlignment.TopCenter)
+            {
+                left = (outerSize.Width - innerSize.Width) / 2;
+            }
+            else
+            {
+                left = outerSize.Width - innerSize.Width - padding.Right;
+            }
+
+            int top;
+            if (alignment == ItemAlignment.TopCenter ||
+                alignment == ItemAlignment.TopLeft ||
+                alignment == ItemAlignment.TopRight)
+            {
+                top = padding.Top;
+            }
+            else if (alignment == ItemAlignment.MiddleCenter ||
+                    alignment == ItemAlignment.MiddleLeft ||
+                    alignment == ItemAlignment.MiddleRight)
+            {
+                top = (outerSize.Height - innerSize.Height) / 2;
+            }
+            else
+            {
+                top = outerSize.Height - innerSize.Height - padding.Bottom;
+            }
+
+            return new Point(left, top);
+        }
+
+        #endregion
+
+        #region Private Functions
+
+        /// <summary>
+        /// Builds a ring segment: outer points in order, then inner points (radius minus lineWidth)
+        /// in reverse, so the array traces one closed outline. Angles run clockwise from the top.
+        /// With radius 10 and offsets 10, 0° gives outer (20,10) and inner (20,11).
+        /// </summary>
+        private Point[] CreateArc(float startAngle, float sweepAngle,
+        int pointsInArc,
+        int radius,
+        int xOffset, int yOffset,
+        int lineWidth)
+        {
+            // Clamped to 0..360. Zero yields an empty array, and the loop never divides by it.
+            if (pointsInArc < 0)
+                pointsInArc = 0;
+
+            if (pointsInArc > 360)
+                pointsInArc = 360;
+
+            Point[] points = new Point[pointsInArc * 2];
+
+            for (int loop = 0; loop < pointsInArc; loop++)
+            {
+                // The last point lands one step short of startAngle + sweepAngle: 100 points over
+                // 90° end at 89.1°.
+                float angle = startAngle + ((sweepAngle / (float)pointsInArc) * (float)loop);
+
+                double rad = angle * (Math.PI / 180);
+
+                int x1 = (int)((radius) * Math.Sin(rad));
+                int y1 = (int)((radius) * Math.Cos(rad));
+
+                int x2 = (int)((radius - lineWidth) * Math.Sin(rad));
+                int y2 = (int)((radius - lineWidth) * Math.Cos(rad));
+
+                x1 = x1 + radius + xOffset;
+                // Screen y grows downward, so the cosine term is subtracted from the centre.
+                y1 = (radius - y1) + yOffset;
+
+                x2 = x2 + radius + xOffset;
+                y2 = (radius - y2) + yOffset;
+
+                points[loop] = new Point(x1, y1);
+                points[(pointsInArc * 2) - (loop + 1)] = new Point(x2, y2);
+            }
+
+            return points;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,14 @@
+namespace Almenix.Common.Logging
+{
+    /// <summary>
+    /// Maps one to one onto log4net levels; Warning becomes Warn.
+    /// </summary>
+    public enum LogType
+    {
+        Debug,
+        Info,
+        Warning,
+        Error,
+        Fatal
+    }
+}

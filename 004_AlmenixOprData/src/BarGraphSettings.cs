@@ -1,0 +1,34 @@
+using System.Drawing;
+
+namespace Almenix.Opr.Data
+{
+    /// <summary>
+    /// Adds the bar colors to the shared border settings.
+    /// </summary>
+    public class BarGraphSettings : ChannelDisplaySettings
+    {
+        public Color EmptyBarColor { get; set; }
+        public Color FilledBarColor { get; set; }
+
+        /// <summary>
+        /// This hides the base Clone. MemberwiseClone copies the runtime type, so calling through
+        /// the base also yields a full BarGraphSettings.
+        /// </summary>
+        public new object Clone()
+        {
+            return (BarGraphSettings)MemberwiseClone();
+        }
+
+        public override bool Equals(object obj)
+        {
+            if (obj == null || GetType() != obj.GetType())
+            {
+                return false;
+            }
+            var settings = (BarGraphSettings)obj;
+            // Only the bar colors are compared here.
+            return settings.EmptyBarColor == EmptyBarColor &&
+                   settings.FilledBarColor == FilledBarColor;
+        }
+    }
+}
