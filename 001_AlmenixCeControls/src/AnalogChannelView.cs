@@ -1017,6 +1017,9 @@ namespace Almenix.Ce.Controls
             }
         }
 
+		private new void DrawIntoRegion(Graphics gr, Rectangle destinationRegion, bool fitTextToControl, ItemAlignment textAlignment, Font font, Font unselectedFont, Color textFlagUnselectedColor, Color textFlagBackColor, bool selected, string text)
+			=> base.DrawIntoRegion(gr, destinationRegion, fitTextToControl, textAlignment, font, unselectedFont, textFlagUnselectedColor, textFlagBackColor, selected, text);
+
 		void PaintChannelView(Graphics graphics)
 		{
 			var stopWatch = Stopwatch.StartNew();

@@ -8,7 +8,7 @@ namespace Almenix.Ce.Controls
         /// Scales the font so the text fits layoutSize, clamped to [minFontSize, maxFontSize];
         /// extent returns the measured size of the final font.
         /// </summary>
-        public static Font GetAppropriateFont(Graphics g, float minFontSize, float maxFontSize
+        public static Font GetAppropriateFont(this Graphics g, float minFontSize, float maxFontSize
             , Size layoutSize, string text, Font font, out SizeF extent)
         {
             if (maxFontSize == minFontSize) font = new Font(font.Name, minFontSize, font.Style);

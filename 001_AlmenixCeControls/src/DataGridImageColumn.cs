@@ -46,5 +46,43 @@ namespace Almenix.Ce.Controls
                 g.DrawImage(img, xCoordinate, yCoordinate);
             }
         }
+
+        protected override void Paint(Graphics g, Rectangle bounds, CurrencyManager source, int rowNum)
+        {
+            Paint(g, bounds, source, rowNum, false);
+        }
+
+        protected override void Paint(Graphics g, Rectangle bounds, CurrencyManager source, int rowNum, bool alignToRight)
+        {
+            Paint(g, bounds, source, rowNum, Brushes.White, Brushes.Black, alignToRight);
+        }
+
+        protected override void Abort(int rowNum)
+        {
+        }
+
+        protected override bool Commit(CurrencyManager dataSource, int rowNum)
+        {
+            return true;
+        }
+
+        protected override void Edit(CurrencyManager source, int rowNum, Rectangle bounds, bool readOnly, string displayText, bool cellIsVisible)
+        {
+        }
+
+        protected override int GetMinimumHeight()
+        {
+            return _addImage != null ? _addImage.Height : 0;
+        }
+
+        protected override int GetPreferredHeight(Graphics g, object value)
+        {
+            return GetMinimumHeight();
+        }
+
+        protected override Size GetPreferredSize(Graphics g, object value)
+        {
+            return _addImage != null ? _addImage.Size : Size.Empty;
+        }
     }
 }

@@ -257,7 +257,7 @@ namespace Almenix.Ce.Controls
 
                 // Closing on the countdown leaves DialogResult unset. ShowDialog then returns
                 // Cancel, the form's own result when closed without a choice.
-                this.InvokeEx(x => x.Close());
+                this.InvokeEx(x => ((Form)x).Close());
             }
             else if (_timeout != null && _timeout.IsRunning)
             {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Almenix.Opr.Instrumentation;
 using Almenix.Opr.Instrumentation.Serializers;
 using System.Collections.Generic;
-using Almenix.Opr.Resources.Serializers;
 
 namespace Almenix.Ce.Controls
 {

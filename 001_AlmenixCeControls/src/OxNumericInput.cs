@@ -284,14 +284,4 @@ namespace Almenix.Ce.Controls
         #endregion
     }
 
-    #region NUMERIC INPUT CONSTRAINTS
-
-    public class InputConstraints
-    {
-        public decimal Minimum { get; set; }
-
-        public decimal Maximum { get; set; }
-    }
-
-    #endregion
 }

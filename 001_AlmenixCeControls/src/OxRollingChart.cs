@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Timers;
 using System.Windows.Forms;
-using Almenix.Opr.Core.Extensions;
 
 namespace Almenix.Ce.Controls
 {

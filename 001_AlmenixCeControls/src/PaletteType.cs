@@ -30,5 +30,7 @@ namespace Almenix.Ce.Controls
         SeaGreen = 10,
 
         SemiTransparent = 11,
+
+        Dark = 12,
     }
 }

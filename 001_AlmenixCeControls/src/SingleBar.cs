@@ -295,9 +295,9 @@ namespace Almenix.Ce.Controls
                             gr.DrawString(Title, TitleFont, titleBrush, (Width  - titleStrSize.Width) / 2, 3);
                         }
 
-                        SizeF valueStrSize = gr.MeasureString(LinkedChannel.ValueStr, ValueFont);
+                        SizeF errValueStrSize = gr.MeasureString(LinkedChannel.ValueStr, ValueFont);
                         gr.FillRectangle(valueBackBrush, 2, this.Height - bottomPartHeight + 10, Width - 4, Height - 4);
-                        gr.DrawString(LinkedChannel.ValueStr, ValueFont, foreBrush, (Width - valueStrSize.Width) / 2, this.Height - bottomPartHeight + 15);
+                        gr.DrawString(LinkedChannel.ValueStr, ValueFont, foreBrush, (Width - errValueStrSize.Width) / 2, this.Height - bottomPartHeight + 15);
 
                         gr.DrawRectangle(borderPen, ClientRectangle);
                         graphics.DrawImage(bitmap, 0, 0);

@@ -1,4 +1,5 @@
 using Almenix.Ce.Controls;
+using Almenix.Opr.Core;
 using Almenix.Opr.Instrumentation;
 using System;
 using System.Collections.Generic;
@@ -10,6 +11,7 @@ using System.Globalization;
 using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
+using ColorTranslator = Almenix.Opr.Core.ColorTranslator;
 
 namespace Orca.DataViewer
 {

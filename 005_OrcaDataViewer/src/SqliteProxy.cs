@@ -5,6 +5,7 @@ using System.Data.SQLite;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
+using Almenix.Common.Logging;
 
 namespace Orca.DataViewer
 {
