@@ -6,7 +6,8 @@ namespace Almenix.Ce.Controls
 {
     /// <summary>
     /// Base of OxCheckBox and OxRadioButton: draws CheckImage or UncheckImage and the text, each
-    /// placed by its alignment, and raises CheckStateChanged on every change of Checked.
+    /// placed by its alignment, framed at least 2 px wide while checked, and raises
+    /// CheckStateChanged on every change of Checked.
     /// </summary>
     public abstract class OxCheckControl : Control
     {
@@ -130,12 +131,12 @@ namespace Almenix.Ce.Controls
         {
             using (Bitmap bitmap = new Bitmap(this.Width, this.Height))
             using (Graphics gr = Graphics.FromImage(bitmap))
-            using (Pen pen = new Pen(this.BorderColor, this.Border))
+            using (Pen pen = new Pen(this.BorderColor, Checked ? Math.Max(2, this.Border) : this.Border))
             using (SolidBrush fontBrush = new SolidBrush(this.ForeColor))
             {
                 gr.Clear(this.BackColor);
 
-                if (Border > 0)
+                if (Border > 0 || Checked)
                 {
                     gr.DrawRectangle(pen, 0, 0, this.ClientRectangle.Width - 1, this.ClientRectangle.Height - 1);
                 }

@@ -108,9 +108,8 @@ namespace Almenix.Ce.Controls
             }
             else if (TextAlignment == ItemAlignment.BottomCenter || TextAlignment == ItemAlignment.BottomLeft || TextAlignment == ItemAlignment.BottomRight)
             {
-                // Bottom and right alignment add 2 px instead of subtracting it, so the text sits
-                // slightly past the edge. Top and left alignment use a 2 px inset instead.
-                yPos = Height - textSize.Height+2;
+                // Bottom and right alignment keep a 2 px inset, like top and left alignment.
+                yPos = Height - textSize.Height-2;
             }
 
 
@@ -124,7 +123,7 @@ namespace Almenix.Ce.Controls
             }
             else if (TextAlignment == ItemAlignment.TopRight || TextAlignment == ItemAlignment.MiddleRight || TextAlignment == ItemAlignment.BottomRight)
             {
-                xPos = Width - textSize.Width+2;
+                xPos = Width - textSize.Width-2;
             }
 
 

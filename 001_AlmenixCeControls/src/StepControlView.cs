@@ -56,14 +56,14 @@ namespace Almenix.Ce.Controls
 
             if (pageContent == null || pageContent.Length == 0) return;
 
-            LoadStepControlProgram(pageContent, 0);
+            LoadStepControlProgram(pageContent, _activePage);
         }
 
         public void LoadStepControlProgram(short[] pageContent, int pageIndex)
         {
             int pagesCount = 5;
 
-            oxLabelPage.Text = Opr.Resources.Store.StepControl_Page + " " + (pageIndex + 1) + " / " + pagesCount;
+            oxLabelPage.Text = string.Format(Opr.Resources.Store.StepControl_Page, (pageIndex + 1) + " / " + pagesCount);
 
             // The buttons follow _activePage, while the label uses pageIndex. Callers must keep
             // the two equal.
