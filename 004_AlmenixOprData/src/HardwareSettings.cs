@@ -38,8 +38,8 @@ namespace Almenix.Opr.Data
             try
             {
                 var serializer = new DbSerializer(Global.VendorConfigFile);
-                // Same key as ClientSettings, but in the vendor configuration file.
-                serializer.SerializeToDb("Orca", this);
+                // Stored under the key VendorSettings reads it from, in the vendor configuration file.
+                serializer.SerializeToDb("Orca.HardwareSettings", this);
                 return true;
             }
             catch (Exception ex)

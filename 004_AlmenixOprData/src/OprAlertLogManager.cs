@@ -113,13 +113,13 @@ namespace Almenix.Opr.Data
                 // limit, and 0 returns no rows.
                 var sql =
                     $@" SELECT
-                                AlertLogId as {Store.General_Sql_No}, 
-                                CreateDate as {Store.General_Sql_Date}, 
-                                ChannelId as  {Store.General_Sql_ChannelId},
-                                AlertType as {Store.General_Sql_Type}, 
-                                AlertMessage as {Store.General_Sql_Message}, 
-                                Code as {Store.General_Sql_Code},
-                                ChannelDescription as {Store.General_Sql_Details}  
+                                AlertLogId as [{Store.General_Sql_No}], 
+                                CreateDate as [{Store.General_Sql_Date}], 
+                                ChannelId as [{Store.General_Sql_ChannelId}],
+                                AlertType as [{Store.General_Sql_Type}], 
+                                AlertMessage as [{Store.General_Sql_Message}], 
+                                Code as [{Store.General_Sql_Code}],
+                                ChannelDescription as [{Store.General_Sql_Details}]  
                                 FROM OprAlertLog 
                                 ORDER BY CreateDate DESC LIMIT {maxRow};";
 
@@ -163,8 +163,7 @@ namespace Almenix.Opr.Data
         }
 
         /// <summary>
-        /// Removes the rows but not the cached list, so GetAlertLogs can still return the old
-        /// entries until the next AddLog. Errors are logged and rethrown.
+        /// Removes the rows and the cached list. Errors are logged and rethrown.
         /// </summary>
         public void ResetDatabase()
         {
@@ -174,6 +173,7 @@ namespace Almenix.Opr.Data
                 {
                     _dbProxy.RunCommand("delete from OprAlertLog;");
                     _dbProxy.RunCommand("vacuum;");
+                    _cache.Clear();
                 }
                 catch (Exception ex)
                 {

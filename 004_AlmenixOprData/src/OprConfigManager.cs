@@ -324,9 +324,7 @@ namespace Almenix.Opr.Data
                     }
                     // All commands go to the proxy together. The cache key is cleared in finally
                     // whether the insert succeeds or fails.
-                    _dbProxy.RunCommand(sqlCommands.ToArray());
-
-                    return true;
+                    return _dbProxy.RunCommand(sqlCommands.ToArray());
                 }
                 catch (Exception e)
                 {
@@ -365,9 +363,7 @@ namespace Almenix.Opr.Data
                         sqlCommand.Parameters.Add(new SQLiteParameter("@Status", configItem.Status));
                         sqlCommands.Add(sqlCommand);
                     }
-                    _dbProxy.RunCommand(sqlCommands.ToArray());
-
-                    return true;
+                    return _dbProxy.RunCommand(sqlCommands.ToArray());
                 }
                 catch (Exception e)
                 {
@@ -447,7 +443,7 @@ namespace Almenix.Opr.Data
         {
             lock (Locker)
             {
-                return _dbProxy.GetDataTable("SELECT * FROM Channel;");
+                return _dbProxy.GetDataTable("SELECT * FROM ConfigItem;");
             }
         }
 
@@ -1484,12 +1480,12 @@ namespace Almenix.Opr.Data
                     // Group start again at 1.
                     _dbProxy.RunCommand("DELETE FROM SQLITE_SEQUENCE WHERE NAME='Channel';");
                     _dbProxy.RunCommand("DELETE FROM SQLITE_SEQUENCE WHERE NAME='Group';");
+                    _cache.Clear();
                 }
             }
             catch (Exception e)
             {
-                // Errors are only written to debug output, and the cache keys are not cleared
-                // here.
+                // Errors are only written to debug output.
                 Debug.WriteLine("DB Reset Error: " + e.Message);
             }
         }

@@ -146,6 +146,7 @@ namespace Almenix.Opr.Data
                     // Only the log rows are removed. The table and its schema stay.
                     _dbProxy.RunCommand("delete from OprLog;");
                     _dbProxy.RunCommand("vacuum;");
+                    _cache.Clear();
                 }
                 catch (Exception ex)
                 {

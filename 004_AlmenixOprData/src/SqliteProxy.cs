@@ -174,7 +174,7 @@ namespace Almenix.Opr.Data
                     {
                         connection.Open();
                         // All commands commit together or none do.
-                        using (var tran = connection.BeginTransaction(IsolationLevel.ReadUncommitted))
+                        using (var tran = connection.BeginTransaction(IsolationLevel.ReadCommitted))
                         {
                             try
                             {
