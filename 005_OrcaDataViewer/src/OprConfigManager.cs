@@ -276,10 +276,7 @@ namespace Orca.DataViewer
                     }
 
                     //Execute commands
-                    _dbProxy.RunCommand(commandList.ToArray());
-
-                    //Return
-                    return true;
+                    return _dbProxy.RunCommand(commandList.ToArray());
                 }
                 catch
                 {
@@ -335,10 +332,7 @@ namespace Orca.DataViewer
                     }
 
                     //Execute command
-                    _dbProxy.RunCommand(commandList.ToArray());
-
-                    //Return
-                    return true;
+                    return _dbProxy.RunCommand(commandList.ToArray());
                 }
                 catch
                 {
@@ -432,7 +426,7 @@ namespace Orca.DataViewer
             lock (_locker)
             {
 
-                return _dbProxy.GetDataTable("SELECT * FROM Channel;");
+                return _dbProxy.GetDataTable("SELECT * FROM ConfigItem;");
             }
         }
 

@@ -224,6 +224,12 @@ namespace Orca.DataViewer
                     Debug.WriteLine(date);
                 }
             }
+
+            // The rows of the last, partial day.
+            if (list.Count > 0)
+            {
+                Add(list.ToArray());
+            }
         }
 
         public void Add(ChannelData channelData)
@@ -257,7 +263,7 @@ namespace Orca.DataViewer
                     // InvariantCulture keeps the decimal Value with a '.' separator whatever the
                     // machine locale. CreateDate is stored as "yyyy-MM-dd HH:mm:ss" text, which
                     // sorts in time order.
-                    list.Add(string.Format(CultureInfo.InvariantCulture, @"INSERT INTO [ChannelData] (ChannelId, CreateDate,Value,Status) VALUES({0}, '{1}',{2},0);", data.ChannelId, data.CreateDate.ToString("yyyy-MM-dd HH:mm:ss"), data.Value, data.Status));
+                    list.Add(string.Format(CultureInfo.InvariantCulture, @"INSERT INTO [ChannelData] (ChannelId, CreateDate,Value,Status) VALUES({0}, '{1}',{2},{3});", data.ChannelId, data.CreateDate.ToString("yyyy-MM-dd HH:mm:ss"), data.Value, data.Status));
                 }
                 this.RunCommand(list.ToArray());
             }
