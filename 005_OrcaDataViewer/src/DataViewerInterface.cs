@@ -30,7 +30,8 @@ namespace Orca.DataViewer
         private readonly DateTimePicker _from = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = DateFormat, Width = 160 };
         private readonly DateTimePicker _to = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = DateFormat, Width = 160 };
         private readonly DataGridView _grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false };
-        private readonly ToolStripStatusLabel _status = new ToolStripStatusLabel("Nothing open");
+        private readonly ToolStripStatusLabel _configStatus = new ToolStripStatusLabel("Configuration: -");
+        private readonly ToolStripStatusLabel _dataStatus = new ToolStripStatusLabel("Data: -");
 
         public DataViewerInterface()
         {
@@ -65,7 +66,7 @@ namespace Orca.DataViewer
             });
 
             var statusStrip = new StatusStrip();
-            statusStrip.Items.Add(_status);
+            statusStrip.Items.AddRange(new ToolStripItem[] { _configStatus, _dataStatus });
 
             Controls.Add(_grid);
             Controls.Add(bar);
@@ -105,7 +106,7 @@ namespace Orca.DataViewer
             }
 
             ConfigManager = new OprConfigManager(configFile, vendorConfigFile, new DbSerializer(vendorConfigFile));
-            UpdateStatus();
+            _configStatus.Text = "Configuration: " + configFile;
             ShowView(Channels);
             return true;
         }
@@ -122,7 +123,7 @@ namespace Orca.DataViewer
             }
 
             DataProxy = new SqliteProxy(dataFile);
-            UpdateStatus();
+            _dataStatus.Text = "Data: " + dataFile;
             return true;
         }
 
@@ -176,6 +177,12 @@ namespace Orca.DataViewer
             _channelId.Value = channelId;
             _from.Value = from;
             _to.Value = to;
+
+            if (_viewSelector.SelectedItem as string != Readings)
+            {
+                _viewSelector.SelectedItem = Readings;
+                return;
+            }
 
             if (DataProxy == null)
             {
@@ -236,12 +243,6 @@ namespace Orca.DataViewer
         protected virtual void ShowMessage(string message)
         {
             MessageBox.Show(this, message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-        }
-
-        private void UpdateStatus()
-        {
-            _status.Text = "Configuration: " + (ConfigManager == null ? "-" : ConfigManager.VendorConfigFileName) +
-                "   Data: " + (DataProxy == null ? "-" : "open");
         }
 
         private static string AskForFile(string title, string fileName)
