@@ -51,7 +51,7 @@ namespace Almenix.Common.Logging
             // These fallbacks only matter when callers null out options, since the options
             // constructor already sets them; MaxSize 0 becomes 102400 KB.
             options.MessagePattern = options.MessagePattern ?? "[%date] [%5level] [%thread]: %message%newline";
-            options.DatePattern = options.DatePattern ?? "dd.MM.yyyy'.log'";
+            options.DatePattern = options.DatePattern ?? "dd.MM.yyyy";
             options.MaxSize = options.MaxSize == 0 ? 10240 * 10 : options.MaxSize;
             options.Path = options.Path ?? string.Concat(AppDomain.CurrentDomain.BaseDirectory, @"\Logs\");
 

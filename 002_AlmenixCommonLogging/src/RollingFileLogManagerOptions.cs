@@ -26,7 +26,8 @@ namespace Almenix.Common.Logging
 
         public RollingFileLogManagerOptions()
         {
-            this.DatePattern = "dd.MM.yyyy'.log'";
+            // The date goes before FileExtension, so the pattern itself carries no extension.
+            this.DatePattern = "dd.MM.yyyy";
             this.MaxSize = 10240 * 10;
             this.MessagePattern = "[%date] [%5level] [%thread]: %message%newline";
             this.Mode = RollingFileLogManager.RollingMode.Date;
