@@ -89,9 +89,8 @@ namespace Almenix.Ce.Controls
 
                     if (type == "N")
                     {
-                        // Convert.ToDecimal uses the current culture here, while the result below
-                        // is written invariantly, so comma-decimal cultures may not round-trip.
-                        var value = string.IsNullOrEmpty(txt.Text) ? 0 : Convert.ToDecimal(txt.Text);
+                        // Read and written invariantly, so the value round-trips in any culture.
+                        var value = string.IsNullOrEmpty(txt.Text) ? 0 : Convert.ToDecimal(txt.Text, CultureInfo.InvariantCulture);
                         _numericInput.Init(value, tag, constraints);
                         _numericInput.TopMost = true;
                         if (_numericInput.ShowDialog() == DialogResult.OK)

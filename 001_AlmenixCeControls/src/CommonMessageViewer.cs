@@ -83,8 +83,8 @@ namespace Almenix.Ce.Controls
                 dialog.MakeModal();
                 var x = dialog.ShowDialog();
                 // The result is read before the using block disposes of the dialog. The dialog
-                // shown here never invokes Function itself, so this returns whatever
-                // FunctionResult holds when the dialog closes.
+                // runs Function when its countdown ends, so this is null when the user closed it
+                // first.
                 functionResult = dialog.FunctionResult;
                 return x;
             }

@@ -77,7 +77,7 @@ namespace Almenix.Ce.Controls
                 labelHeader.Text = Store.LinedInputSelector_DigitalOutputSelection;
             }
 
-
+            SelectItem(selectedItemId);
         }
 
         /// <summary>

@@ -255,9 +255,18 @@ namespace Almenix.Ce.Controls
                 labelCountdown.InvokeEx(x => x.Visible = EnableTimeout);
                 pictureBoxHourglass.InvokeEx(x => x.Visible = EnableTimeout);
 
-                // Closing on the countdown leaves DialogResult unset. ShowDialog then returns
-                // Cancel, the form's own result when closed without a choice.
-                this.InvokeEx(x => ((Form)x).Close());
+                // Action and Function run on the UI thread before the form closes; Function's
+                // result is kept in FunctionResult. Closing on the countdown leaves DialogResult
+                // unset. ShowDialog then returns Cancel, the form's own result when closed without
+                // a choice.
+                this.InvokeEx(x =>
+                {
+                    if (Action != null)
+                        Action();
+                    if (Function != null)
+                        FunctionResult = Function();
+                    ((Form)x).Close();
+                });
             }
             else if (_timeout != null && _timeout.IsRunning)
             {
@@ -322,13 +331,14 @@ namespace Almenix.Ce.Controls
 
             if (_timeout == null)
             {
-                // The countdown starts at 5 with a step of 1, matching the "5" the designer puts
-                // in labelCountdown. TimeoutValue is not used here.
+                // The countdown starts at TimeoutValue with a step of 1; without one it starts at
+                // the "5" the designer puts in labelCountdown.
+                int seconds = TimeoutValue > 0 ? TimeoutValue : 5;
                 _timeout = new XTimeout
                 {
-                    CountDownTimer = 5,
+                    CountDownTimer = seconds,
                     Interval = 1,
-                    Value=5,
+                    Value = seconds,
                 };
                 // Removing each handler before adding it keeps a handler from being attached
                 // twice.

@@ -81,15 +81,12 @@ namespace Almenix.Ce.Controls
 
             if (CalendarPage == DatePartType.Day)
             {
-                // Day cells carry only the day number, not the month, so a click on a greyed day
-                // of the previous or next month is applied to the shown month.
+                // Day cells carry their whole date, so a click on a greyed day of the previous or
+                // next month selects that day in its own month.
                 DatePart datePart = _datePartList.FirstOrDefault(x => x.DatePartType == DatePartType.Day && InRectangle(mPoint, x.Rect));
                 if (datePart != null)
                 {
-                    // Clamps a day taken from a neighbouring month, e.g. 31 clicked while February
-                    // 2023 is shown gives 28.
-                    int day = Math.Min((int)datePart.Value, DateTime.DaysInMonth(PreSelectedDateTime.Year, PreSelectedDateTime.Month));
-                    SelectedDateTime = new DateTime(PreSelectedDateTime.Year, PreSelectedDateTime.Month, day, 0, 0, 0, 0);
+                    SelectedDateTime = (DateTime)datePart.Value;
                     // Keeps the shown month in step with the new selection so later navigation
                     // starts from it.
                     PreSelectedDateTime = SelectedDateTime;
@@ -385,13 +382,11 @@ namespace Almenix.Ce.Controls
                                                                 // turns Monday into 0 and Sunday into 6; a month
                                                                 // starting on a Sunday steps back 6 days.
                                                                 DateTime yDateTime = dt1.AddDays(-((((int)dt1.DayOfWeek - 1) + 7) % 7));
-                                                                // The loop runs up to 42 days after the 1st
-                                                                // inclusive. That covers up to 49 cells from the
-                                                                // starting Monday, more than six weeks, so late days
-                                                                // can fall past the sixth row.
-                                                                DateTime yDateTime2 = dt1.AddDays(42);
+                                                                // The loop fills six whole weeks (42 cells) from the
+                                                                // starting Monday.
+                                                                DateTime yDateTime2 = yDateTime.AddDays(42);
 
-                                                                for (var cdt = yDateTime; cdt <= yDateTime2; cdt = cdt.AddDays(1))
+                                                                for (var cdt = yDateTime; cdt < yDateTime2; cdt = cdt.AddDays(1))
                                                                 {
                                                                     // Column index with Monday as 0, using the same rule
                                                                     // as the grid start.
@@ -423,9 +418,9 @@ namespace Almenix.Ce.Controls
                                                                         DrawText(gr, cdt.Day.ToString(CultureInfo.InvariantCulture), rect, penGray0, DBrushBlack, WBrushWhite, smfont);
                                                                     }
 
-                                                                    // Only the day number is stored, so clicks cannot
-                                                                    // tell which month a greyed cell belongs to.
-                                                                    _datePartList.Add(new DatePart { DatePartType = DatePartType.Day, Rect = rect, Value = cdt.Day });
+                                                                    // The whole date is stored, so a click on a greyed
+                                                                    // cell selects that day in its own month.
+                                                                    _datePartList.Add(new DatePart { DatePartType = DatePartType.Day, Rect = rect, Value = cdt });
                                                                 }
 
                                                                 gr.DrawRectangle(borderPen, ClientRectangle);

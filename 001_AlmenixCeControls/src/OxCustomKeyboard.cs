@@ -343,10 +343,13 @@ namespace Almenix.Ce.Controls
 
         public void Reset()
         {
-            // Reset does not clear the shift state or the Symbol button's label. A shift state
-            // left over from before carries into the next entry.
+            // Back on the letter page, Shift shows again and the Symbol button names the first
+            // symbol page. Reset does not clear the shift state, so a shift state left over from
+            // before carries into the next entry.
             textBoxValue.Text = string.Empty;
             _keyboardState = KeyboardState.Alphanumeric;
+            oxButtonShift.Visible = true;
+            oxButton50.Text = @"!#1";
             ChangeKeys();
         }
         #endregion

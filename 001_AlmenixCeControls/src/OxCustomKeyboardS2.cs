@@ -337,8 +337,11 @@ namespace Almenix.Ce.Controls
         public void Reset()
         {
             textBoxValue.Text = string.Empty;
-            // Returns to the letter page. The shift state is left as it was.
+            // Returns to the letter page, with Shift shown and the symbol key's label for it. The
+            // shift state is left as it was.
             _keyboardState = KeyboardState.Alphanumeric;
+            oxButtonShift.Visible = true;
+            oxButton50.Text = @"!#1";
             ChangeKeys();
         }
 

@@ -51,6 +51,8 @@ namespace Almenix.Ce.Controls
 
         private void oxButton1_Click(object sender, EventArgs e)
         {
+            ClickedButtonIndex = Convert.ToInt32(((OxButton)sender).Tag);
+
             if (this.ButtonClicked != null)
             {
                 // All buttons share this handler, so the Tag is the reported value, not the button

@@ -47,13 +47,13 @@ namespace Almenix.Ce.Controls
             // Height + 8 less 2 × 13 gives an outer box Height − 18 tall, ending 5 pixels above
             // the bottom.
             DrawRoundedRectangle(gr, Color.Black, BackColor,0, 13, Width, Height + 8, 10, 2);
-            if (!string.IsNullOrEmpty(Text))
+            if (!string.IsNullOrEmpty(Title))
             {
-               SizeF textSize = gr.MeasureString(Text, Font);
+               SizeF textSize = gr.MeasureString(Title, Font);
                // Painting BackColor behind the caption breaks the border line under the text;
                // starting at 18 leaves 2 pixels before the text at 20.
                gr.FillRectangle(new SolidBrush(BackColor), new Rectangle(18, 4, (int)textSize.Width + 2, (int)textSize.Height + 2));
-               gr.DrawString(Text, Font, brush, 20, 2);
+               gr.DrawString(Title, Font, brush, 20, 2);
             }
          }
       }

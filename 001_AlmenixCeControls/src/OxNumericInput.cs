@@ -43,8 +43,6 @@ namespace Almenix.Ce.Controls
         /// <param name="e"></param>
         private void LoginForm_Load(object sender, EventArgs e)
         {
-            Height = 325;
-
             Location = new Point((Screen.PrimaryScreen.Bounds.Width - Width)/2,
                                  (Screen.PrimaryScreen.Bounds.Height - Height)/2);
         }

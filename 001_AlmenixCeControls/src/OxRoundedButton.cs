@@ -117,11 +117,58 @@ namespace Almenix.Ce.Controls
             Invalidate();
         }
 
+        /// <summary>
+        /// Fills the button's rounded outline with BackColor over the parent's colour, draws a
+        /// Border wide frame in ForeColor, then Image and Text where their alignments place them.
+        /// </summary>
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
         {
-            e.Graphics.Clear(BackColor);
+            Graphics gr = e.Graphics;
+            gr.Clear(Parent != null ? Parent.BackColor : BackColor);
+            gr.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 
-            CreateArc(0.0F, 90.0F, 100, 10, 10, 10, 1);
+            Rectangle outline = new Rectangle(0, 0, Width - 1, Height - 1);
+            int diameter = Math.Min(_radius * 2, Math.Min(outline.Width, outline.Height));
+
+            using (var path = new System.Drawing.Drawing2D.GraphicsPath())
+            using (var backBrush = new SolidBrush(BackColor))
+            using (var foreBrush = new SolidBrush(Enabled ? ForeColor : Color.Gainsboro))
+            {
+                if (diameter > 0)
+                {
+                    path.AddArc(outline.Left, outline.Top, diameter, diameter, 180, 90);
+                    path.AddArc(outline.Right - diameter, outline.Top, diameter, diameter, 270, 90);
+                    path.AddArc(outline.Right - diameter, outline.Bottom - diameter, diameter, diameter, 0, 90);
+                    path.AddArc(outline.Left, outline.Bottom - diameter, diameter, diameter, 90, 90);
+                    path.CloseFigure();
+                }
+                else
+                {
+                    path.AddRectangle(outline);
+                }
+
+                gr.FillPath(backBrush, path);
+
+                if (_border > 0)
+                {
+                    using (var pen = new Pen(ForeColor, _border))
+                    {
+                        gr.DrawPath(pen, path);
+                    }
+                }
+
+                if (_buttonImage != null)
+                {
+                    Point imageLocation = GetLocation(ClientSize, _buttonImage.Size, _imageAlign, Padding);
+                    gr.DrawImage(_buttonImage, imageLocation.X, imageLocation.Y, _buttonImage.Width, _buttonImage.Height);
+                }
+
+                if (!string.IsNullOrEmpty(Text))
+                {
+                    Point textLocation = GetLocation(ClientSize, Size.Ceiling(gr.MeasureString(Text, Font)), _textAlign, Padding);
+                    gr.DrawString(Text, Font, foreBrush, textLocation.X, textLocation.Y);
+                }
+            }
         }
 
         #region Utilites drawin

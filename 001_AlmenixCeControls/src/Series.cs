@@ -136,7 +136,6 @@ namespace Almenix.Ce.Controls
             using (Font titleFont = new Font("Tahoma", 9, FontStyle.Regular))
             using (Font unitFont = new Font("Tahoma", 9, FontStyle.Regular))
             {
-                PointL prev = PointL.Empty;
                 // Drops points older than the x axis Minimum and points with an X of zero, then
                 // sorts by time so gaps split the line in time order.
                 List<PointL> _points = this.Points.Where(x => x.X >= this._x1Axis.Minimum * OxRollingChart.ScaleFactor && x.X != 0).OrderBy(x => x.X).ToList();
@@ -171,43 +170,29 @@ namespace Almenix.Ce.Controls
                 List<List<Point>> _lines = new List<List<Point>>();
                 List<Point> drawPoints = new List<Point>();
 
-                // A point is plotted as prev once the next reading is known. A gap marker on
-                // either side ends the current run.
+                // Every reading is plotted as it comes. A gap marker ends the current run.
                 foreach (PointL p1 in _points)
                 {
-                    if (prev == PointL.Empty || prev.IsSetToEmpty)
+                    if (p1 == PointL.Empty || p1.IsSetToEmpty)
                     {
-                        prev = p1;
                         // DrawLines needs at least two points, so shorter runs are dropped.
                         if (drawPoints.Count > 1)
                         {
                             _lines.Add(drawPoints);
-                            drawPoints = new List<Point>();
                         }
-                        continue;
-                    }
-                    if (p1 == PointL.Empty || p1.IsSetToEmpty)
-                    {
-                        prev = p1;
-                        if (drawPoints.Count > 1)
-                        {
-                            _lines.Add(drawPoints);
-                            drawPoints = new List<Point>();
-                        }
+                        drawPoints = new List<Point>();
                         continue;
                     }
 
                     Point current = new Point();
                     // Linear map: with min 0, a span of 1000 scaled units and a 500-pixel width,
                     // an X of 250 lands 125 pixels right of the left edge.
-                    current.X = (int)(xRecStart + (xRecEnd * ((prev.X - min) / x_diff)));
+                    current.X = (int)(xRecStart + (xRecEnd * ((p1.X - min) / x_diff)));
                     // Screen y grows downward, so the value's share of the height is subtracted
                     // from the bottom edge, region.Top. A mid-range value lands Height/2 above it.
-                    current.Y = (int)((yRecStart + yRecEnd) - ((yRecEnd * (prev.Y - _y_min) / y_diff)));
+                    current.Y = (int)((yRecStart + yRecEnd) - ((yRecEnd * (p1.Y - _y_min) / y_diff)));
 
                     drawPoints.Add(current);
-
-                    prev = p1;
                 }
 
                 if (drawPoints.Count > 1)

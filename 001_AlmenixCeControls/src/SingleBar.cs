@@ -313,11 +313,10 @@ namespace Almenix.Ce.Controls
                     // at y = top + 82.
                     decimal adjustedValue = value * barHeight / (maximum - minimum);
                     int valueShift = topPartHeight + (barHeight - (int)adjustedValue);
-                    // The alarm markers are placed on the same scale. LowerAlarmAdjusted and
-                    // HigherAlarmAdjusted are used as offsets from the minimum in the same way as
-                    // value is, because only the range is divided out.
-                    int alarmLowerLevel = topPartHeight + (barHeight - (int)(LowerAlarmAdjusted * barHeight / (maximum - minimum)));
-                    int alarmHighLevel = topPartHeight + (barHeight - (int)(HigherAlarmAdjusted * barHeight / (maximum - minimum)));
+                    // The alarm markers are placed on the same scale, offset by the minimum as the
+                    // value is.
+                    int alarmLowerLevel = topPartHeight + (barHeight - (int)((LowerAlarmAdjusted - minimum) * barHeight / (maximum - minimum)));
+                    int alarmHighLevel = topPartHeight + (barHeight - (int)((HigherAlarmAdjusted - minimum) * barHeight / (maximum - minimum)));
 
                     gr.FillRectangle(emptyBrush, barWidth, topPartHeight, barRealWith, barHeight);
                     gr.FillRectangle(filledBrush, barWidth, valueShift, barRealWith, (int) adjustedValue);

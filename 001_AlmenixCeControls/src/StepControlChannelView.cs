@@ -1061,7 +1061,7 @@ namespace Almenix.Ce.Controls
 						// Shows the current step over the total, so step 3 of 8 gives "PRG [3/8]".
 						string programText = "PRG [" + c + "/" + t + "]";
 						int programTextWidth = (int)gBuffer.MeasureString(programText, AlarmFont).Width;
-						alarmLeft = Right - programTextWidth - alarmLocationCorrection;
+						alarmLeft = Width - programTextWidth - alarmLocationCorrection;
 						alarmTop = Height - Height * ValueOffsetsPercentage.Top / 100 + 4;
 						alarmWidth = Height * ValueOffsetsPercentage.Top / 100;
 						alarmHeight = Height * ValueOffsetsPercentage.Top / 100;

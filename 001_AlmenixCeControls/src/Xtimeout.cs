@@ -133,6 +133,7 @@ namespace Almenix.Ce.Controls
                     _timeoutTimer.Dispose();
                     _timeoutTimer = null;
                 }
+                IsRunning = false;
 
                 if (_timeOutOccured != null)
                 {
