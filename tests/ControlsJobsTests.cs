@@ -345,6 +345,13 @@ namespace Orca.Tests
                 Assert.True(Ui.CountPixels(bitmap, new Rectangle(60, 10, 38, 28), c => c.R < 128) > 10);
             }
 
+            using (var panel = new OxPanel { Size = new Size(50, 50), BorderSize = 2, BorderColor = Color.Red, BackColor = Color.White })
+            using (Bitmap bitmap = Ui.Paint(panel))
+            {
+                Assert.True(Ui.IsColor(bitmap.GetPixel(0, 25), Color.Red));
+                Assert.True(Ui.IsColor(bitmap.GetPixel(25, 25), Color.White));
+            }
+
             using (var button = new OxButton { Text = "OK" })
             {
                 int clicks = 0;

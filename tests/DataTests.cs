@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using Almenix.Ce.Controls;
 using Almenix.Opr.Data;
 using Almenix.Opr.Instrumentation;
 using Xunit;
@@ -138,6 +140,29 @@ namespace Orca.Tests
             vendor.HardwareSettings.SerialNumber = "S-2";
             serializer.SerializeToDb("Orca", vendor);
             Assert.Equal("S-2", new DbSerializer(FileIn("OprDefConfig.odbf")).DeserializeFromDb<VendorSettings>().HardwareSettings.SerialNumber);
+        }
+
+        [Fact]
+        public void ClientSettingsSaveAndReadBackEqual()
+        {
+            var client = new ClientSettings
+            {
+                DigitalDisplay1Settings = new DigitalDisplaySettings { TextAlignment = ItemAlignment.MiddleRight, BorderColor = Color.FromArgb(10, 20, 30), BorderSize = 2 },
+                SmtpEmailSettings = new SmtpEmailSettings { EMailAddress = "a@b.com", SmtpServer = "mail", Port = 587, Username = "u", Password = "p", Recipients = new List<string> { "c@d.com", "e@f.com" } },
+                ModbusSlaveSettings = new ModbusSlaveSettings { IsActive = true },
+                NetworkSettings = new NetworkSettings { DefaultAdapterName = "eth0", IpAddress = "127.0.0.2", SubnetMask = "255.0.0.0", Gateway = "127.0.0.1" },
+                WebServerSettings = new WebServerSettings { IsActive = true, Port = 8080 },
+                GeneralSettings = new GeneralApplicationSettings { ColorPalette = PaletteType.Fire },
+                LastActiveGroupId = 3
+            };
+
+            Assert.True(client.Save());
+
+            var back = new DbSerializer(Almenix.Common.Logging.Global.ClientConfigFile).DeserializeFromDb<ClientSettings>();
+            Assert.Equal(client, back);
+            Assert.Equal(Color.FromArgb(10, 20, 30), back.DigitalDisplay1Settings.BorderColor);
+            Assert.Equal(PaletteType.Fire, back.GeneralSettings.ColorPalette);
+            Assert.Equal(3, back.LastActiveGroupId);
         }
 
         [Fact]
