@@ -1,6 +1,4 @@
-using System.Globalization;
-using System.IO;
-using System.Xml.Serialization;
+using Almenix.Opr.Core;
 
 namespace Almenix.Opr.Instrumentation.Serializers
 {
@@ -11,11 +9,7 @@ namespace Almenix.Opr.Instrumentation.Serializers
     {
         public static string Serialize(object value)
         {
-            using (var writer = new StringWriter(CultureInfo.InvariantCulture))
-            {
-                new XmlSerializer(value.GetType()).Serialize(writer, value);
-                return writer.ToString();
-            }
+            return value.ToXmlString();
         }
 
         /// <summary>
@@ -23,13 +17,7 @@ namespace Almenix.Opr.Instrumentation.Serializers
         /// </summary>
         public static T Deserialize<T>(string text) where T : new()
         {
-            if (string.IsNullOrWhiteSpace(text))
-                return new T();
-
-            using (var reader = new StringReader(text))
-            {
-                return (T)new XmlSerializer(typeof(T)).Deserialize(reader);
-            }
+            return string.IsNullOrWhiteSpace(text) ? new T() : (T)text.ToObject(typeof(T));
         }
     }
 }
