@@ -5,6 +5,10 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Almenix.Ce.Controls;
+using Xunit;
+
+// Windows Forms keeps one UI connection per process, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Orca.Tests
 {
