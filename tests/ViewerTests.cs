@@ -107,6 +107,22 @@ namespace Orca.Tests
         }
 
         [Fact]
+        public void ViewerStoresReadingStatusAndReportsConfigItemBatches()
+        {
+            MakeConfiguration();
+            new OprDataManager(FileIn("OprData.odbf"));
+            var proxy = new Orca.DataViewer.SqliteProxy(FileIn("OprData.odbf"));
+            var config = new Orca.DataViewer.OprConfigManager(FileIn("OprConfig.odbf"), FileIn("OprDefConfig.odbf"), null);
+
+            proxy.Add(new[] { new Orca.DataViewer.ChannelData { ChannelId = 4, CreateDate = _start, Value = 1.5m, Status = 3 } });
+
+            Assert.Equal(3L, proxy.GetDataTable("SELECT Status FROM ChannelData WHERE ChannelId = 4").Rows[0][0]);
+            Assert.Equal("Orca.ShowSplash", config.GetConfigItemsAsDataTable().Rows[0]["Name"]);
+            Assert.False(config.Add(new[] { new ConfigItem { CreateDate = _start, ModifyDate = _start, DataType = "System.String" } }));
+            Assert.False(config.Update(new[] { new ConfigItem { ConfigItemId = 1, CreateDate = _start, ModifyDate = _start } }));
+        }
+
+        [Fact]
         public void MistakesAreShownAsMessages()
         {
             _viewer.ShowView(DataViewerInterface.Users);
