@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Almenix.Ce.Controls;
 using Almenix.Opr.Instrumentation;
@@ -10,11 +9,6 @@ namespace Orca.Tests
 {
     public class ControlsTests
     {
-        internal static void Click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
-        }
-
         internal static Channel StepChannel(params short[] program)
         {
             var channel = new Channel();
@@ -38,9 +32,9 @@ namespace Orca.Tests
                 int changes = 0;
                 apr.CheckStateChanged += (s, e) => changes++;
 
-                Click(apr);
-                Click(hld);
-                Click(box);
+                Ui.Call(apr, "OnClick", EventArgs.Empty);
+                Ui.Call(hld, "OnClick", EventArgs.Empty);
+                Ui.Call(box, "OnClick", EventArgs.Empty);
 
                 Assert.False(apr.Checked);
                 Assert.True(hld.Checked);

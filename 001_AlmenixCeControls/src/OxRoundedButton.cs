@@ -222,56 +222,5 @@ namespace Almenix.Ce.Controls
         }
 
         #endregion
-
-        #region Private Functions
-
-        /// <summary>
-        /// Builds a ring segment: outer points in order, then inner points (radius minus lineWidth)
-        /// in reverse, so the array traces one closed outline. Angles run clockwise from the top.
-        /// With radius 10 and offsets 10, 0° gives outer (20,10) and inner (20,11).
-        /// </summary>
-        private Point[] CreateArc(float startAngle, float sweepAngle,
-        int pointsInArc,
-        int radius,
-        int xOffset, int yOffset,
-        int lineWidth)
-        {
-            // Clamped to 0..360. Zero yields an empty array, and the loop never divides by it.
-            if (pointsInArc < 0)
-                pointsInArc = 0;
-
-            if (pointsInArc > 360)
-                pointsInArc = 360;
-
-            Point[] points = new Point[pointsInArc * 2];
-
-            for (int loop = 0; loop < pointsInArc; loop++)
-            {
-                // The last point lands one step short of startAngle + sweepAngle: 100 points over
-                // 90° end at 89.1°.
-                float angle = startAngle + ((sweepAngle / (float)pointsInArc) * (float)loop);
-
-                double rad = angle * (Math.PI / 180);
-
-                int x1 = (int)((radius) * Math.Sin(rad));
-                int y1 = (int)((radius) * Math.Cos(rad));
-
-                int x2 = (int)((radius - lineWidth) * Math.Sin(rad));
-                int y2 = (int)((radius - lineWidth) * Math.Cos(rad));
-
-                x1 = x1 + radius + xOffset;
-                // Screen y grows downward, so the cosine term is subtracted from the centre.
-                y1 = (radius - y1) + yOffset;
-
-                x2 = x2 + radius + xOffset;
-                y2 = (radius - y2) + yOffset;
-
-                points[loop] = new Point(x1, y1);
-                points[(pointsInArc * 2) - (loop + 1)] = new Point(x2, y2);
-            }
-
-            return points;
-        }
-        #endregion
     }
 }

@@ -128,7 +128,7 @@ namespace Almenix.Opr.Instrumentation
             if (RegisterList == null || !RegisterList.TryGetValue(address, out register))
                 return 0;
 
-            return register.Value / (decimal)Math.Pow(10, GetDecimalPoint(register));
+            return Scale(register, GetDecimalPoint(register));
         }
 
         private string GetRegValueStr(byte address)
@@ -138,7 +138,13 @@ namespace Almenix.Opr.Instrumentation
             if (RegisterList == null || !RegisterList.TryGetValue(address, out register))
                 return string.Empty;
 
-            return GetScaledValue(address).ToString("F" + GetDecimalPoint(register), CultureInfo.InvariantCulture);
+            int decimalPoint = GetDecimalPoint(register);
+            return Scale(register, decimalPoint).ToString("F" + decimalPoint, CultureInfo.InvariantCulture);
+        }
+
+        private static decimal Scale(Register register, int decimalPoint)
+        {
+            return register.Value / (decimal)Math.Pow(10, decimalPoint);
         }
     }
 }
