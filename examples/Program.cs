@@ -61,9 +61,13 @@ namespace Orca.Example
             tile.TitleColor = Color.White;
             tile.TitleBackColor = Color.SteelBlue;
 
-            var bar = new SingleBar { Location = new Point(320, 10), Size = new Size(120, 300), LinkedChannel = channel, Title = channel.Name };
+            var bar = new SingleBar { Location = new Point(640, 10), Size = new Size(150, 460), LinkedChannel = channel, Title = channel.Name };
+            bar.ValueForeColor = Color.Black;
+            bar.ValueBackColor = Color.White;
+            bar.TitleColor = Color.White;
+            bar.TitleBackColor = Color.SteelBlue;
 
-            var chart = new OxRollingChart { Location = new Point(10, 170), Size = new Size(300, 300), ChartOffset = new Rectangle(40, 10, 150, 250) };
+            var chart = new OxRollingChart { Location = new Point(10, 170), Size = new Size(620, 300), ChartOffset = new Rectangle(40, 10, 460, 250) };
             chart.InitializeAxis(readings.First().CreateDate, readings.Last().CreateDate, 0, 50, 60);
             var series = new Series(channel.Name, chart.X1Axis, chart.Y1Axis)
             {
@@ -75,7 +79,7 @@ namespace Orca.Example
                 series.AddPoint(new DataPoint { CreateDate = reading.CreateDate, Value = (double)reading.Value });
             }
 
-            var form = new OxForm { Text = "Orca example", ClientSize = new Size(640, 480), BackColor = Color.WhiteSmoke };
+            var form = new OxForm { Text = "Orca example", ClientSize = new Size(800, 480), BackColor = Color.WhiteSmoke };
             form.Controls.AddRange(new Control[] { tile, bar, chart });
             Application.Run(form);
         }

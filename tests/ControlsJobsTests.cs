@@ -161,7 +161,7 @@ namespace Orca.Tests
         }
 
         [Fact]
-        public void BoundFieldOpensTheKeypadAndTakesItsValueInAnyCulture()
+        public void BoundFieldOpensTheKeypadAndKeepsItsDecimalLimitsInAnyCulture()
         {
             CultureInfo culture = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("tr-TR");
@@ -169,23 +169,33 @@ namespace Orca.Tests
             {
                 using (var form = new Form())
                 {
-                    var field = new TextBox { Tag = "N#MIN=0,MAX=100", Text = "12.5" };
+                    var field = new TextBox { Tag = "N#MIN=0.5,MAX=99.5", Text = "12.5" };
                     var next = new Button();
                     form.Controls.AddRange(new Control[] { field, next });
                     var manager = new CommonControlManager();
                     manager.BindInputControlEvents(form, next);
                     decimal shown = -1;
+                    DialogResult afterTooHigh = DialogResult.OK;
                     WhenShown<OxNumericInput>(keypad =>
                     {
                         shown = keypad.Value;
-                        Ui.Raise(Ui.ButtonWithTag(keypad, "5"));
+                        Ui.Raise(Ui.ButtonWithTag(keypad, "2"));
+                        Ui.Raise(Ui.ButtonWithTag(keypad, "0"));
+                        Ui.Raise(Ui.ButtonWithTag(keypad, "0"));
+                        Ui.Raise(Ui.Field<OxButton>(keypad, "buttonOK"));
+                        afterTooHigh = keypad.DialogResult;
+                        Ui.Raise(Ui.Field<OxButton>(keypad, "oxButtonBack"));
+                        Ui.Raise(Ui.Field<OxButton>(keypad, "oxButtonBack"));
+                        Ui.Raise(Ui.Field<OxButton>(keypad, "oxButtonBack"));
+                        Ui.Raise(Ui.ButtonWithTag(keypad, "3"));
                         Ui.Raise(Ui.Field<OxButton>(keypad, "buttonOK"));
                     });
 
                     Ui.Raise(field, "GotFocusEvent");
 
                     Assert.Equal(12.5m, shown);
-                    Assert.Equal("5", field.Text);
+                    Assert.Equal(DialogResult.None, afterTooHigh);
+                    Assert.Equal("3", field.Text);
                 }
             }
             finally

@@ -143,7 +143,7 @@ namespace Orca.Tests
         }
 
         [Fact]
-        public void ClientSettingsSaveAndReadBackEqual()
+        public void ClientSettingsSaveThenLoadOnNewObjectEqual()
         {
             var client = new ClientSettings
             {
@@ -158,7 +158,8 @@ namespace Orca.Tests
 
             Assert.True(client.Save());
 
-            var back = new DbSerializer(Almenix.Common.Logging.Global.ClientConfigFile).DeserializeFromDb<ClientSettings>();
+            var back = new ClientSettings();
+            back.Load();
             Assert.Equal(client, back);
             Assert.Equal(Color.FromArgb(10, 20, 30), back.DigitalDisplay1Settings.BorderColor);
             Assert.Equal(PaletteType.Fire, back.GeneralSettings.ColorPalette);

@@ -115,7 +115,7 @@ namespace Orca.Tests
         }
 
         [Fact]
-        public void EventLogReceivesMessagesAndFailedWrites()
+        public void EventLogManagerWritesMessagesToEventLog()
         {
             string eventLog = Path.Combine(_folder, "events");
             Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + eventLog);

@@ -159,11 +159,11 @@ namespace Almenix.Ce.Controls
                             if (clist[0] == "MIN")
                             {
                                 // Non-numeric values throw FormatException out of the constructor.
-                                Minimum = Convert.ToDecimal(clist[1]);
+                                Minimum = Convert.ToDecimal(clist[1], CultureInfo.InvariantCulture);
                             }
                             else if (clist[0] == "MAX")
                             {
-                                Maximum = Convert.ToDecimal(clist[1]);
+                                Maximum = Convert.ToDecimal(clist[1], CultureInfo.InvariantCulture);
                             }
              
                         }

@@ -151,7 +151,7 @@ namespace Almenix.Ce.Controls
                 if (!string.IsNullOrEmpty(Text))
                 {
                     SizeF textSize = gr.MeasureString(Text, Font);
-                    Point position = ControlUtils.GetLocation(ClientRectangle.Size, new Size((int)textSize.Width, (int)textSize.Height), _textAlign, Padding.Empty);
+                    Point position = ControlUtils.GetLocation(ClientRectangle.Size, new Size((int)textSize.Width, (int)textSize.Height), _textAlign, new Padding((int)pen.Width));
                     gr.DrawString(Text, Font, fontBrush, position.X, position.Y);
                 }
 

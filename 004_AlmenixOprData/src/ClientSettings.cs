@@ -22,8 +22,23 @@ namespace Almenix.Opr.Data
         public long LastActiveViewIndex { get; set; }
         public long LastLoggedOnUserId { get; set; }
 
+        /// <summary>
+        /// Reads back what Save writes. A failure is logged and leaves the properties unchanged.
+        /// </summary>
         public void Load()
         {
+            try
+            {
+                var settings = new DbSerializer(Global.ClientConfigFile).DeserializeFromDb<ClientSettings>();
+                foreach (var property in GetType().GetProperties())
+                {
+                    property.SetValue(this, property.GetValue(settings, null), null);
+                }
+            }
+            catch (Exception ex)
+            {
+                Global.LogManager.Write(LogType.Error, "Error loading settings", ex);
+            }
         }
 
         /// <summary>
