@@ -2,15 +2,53 @@ using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Almenix.Ce.Controls;
+using Almenix.Opr.Core;
 using Almenix.Opr.Data;
 using Almenix.Opr.Instrumentation;
 using Xunit;
 
 namespace Orca.Tests
 {
+    public class TypedSettings
+    {
+        public double Ratio { get; set; }
+        public float Gain { get; set; }
+        public uint Count { get; set; }
+        public Point Origin { get; set; }
+        public Size Area { get; set; }
+        public string[] Names { get; set; }
+        public Image Logo { get; set; }
+
+        public static readonly TypedSettings Sample = new TypedSettings { Ratio = 1.5, Gain = 0.25f, Count = 7, Origin = new Point(3, 4), Area = new Size(5, 6), Names = new[] { "a", "b" }, Logo = new Bitmap(4, 3) };
+
+        /// <summary>
+        /// Saves the sample under tr-TR, where the decimal separator is a comma, and reads it back.
+        /// </summary>
+        public static void AssertReadBackUnderTurkishCulture(Action<TypedSettings> save, Func<TypedSettings> read)
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("tr-TR");
+            try
+            {
+                save(Sample);
+                TypedSettings back = read();
+
+                Assert.Equal(new object[] { 1.5, 0.25f, 7u, new Point(3, 4), new Size(5, 6) }, new object[] { back.Ratio, back.Gain, back.Count, back.Origin, back.Area });
+                Assert.Equal(new[] { "a", "b" }, back.Names);
+                Assert.Equal(new Size(4, 3), back.Logo.Size);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+    }
+
     public class DataTests : IDisposable
     {
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "orca-" + Guid.NewGuid().ToString("N"));
@@ -35,6 +73,9 @@ namespace Orca.Tests
             Assert.Equal(new[] { "almenix", "admin" }, config.GetUsers().Select(x => x.Username));
             Assert.Equal(UserRole.SuperAdmin, config.GetUsers()[0].Role);
             Assert.Equal(25, config.GetMeasurementUnits().Count);
+            Assert.Equal(new[] { "l/min", "gal/s", "t/m³" }, config.GetMeasurementUnits().Where(x => x.UnitId == 14 || x.UnitId == 15 || x.UnitId == 19).Select(x => x.Abbr));
+            Assert.False(config.VersionCheck(new Dictionary<long, string> { { 2, "NOT SQL" } }, "1.0", 2));
+            Assert.Equal("1", config.GetDataTable("SELECT Value FROM Bag WHERE Name = 'DbVersion'").Rows[0][0].ToString());
             Assert.True(config.VersionCheck(new Dictionary<long, string> { { 2, "CREATE TABLE Extra (Id INTEGER);" } }, "1.0", 2));
             Assert.Equal("2", config.GetDataTable("SELECT Value FROM Bag WHERE Name = 'DbVersion'").Rows[0][0].ToString());
             Assert.NotNull(config.GetDataTable("SELECT * FROM Extra"));
@@ -143,6 +184,31 @@ namespace Orca.Tests
         }
 
         [Fact]
+        public void SettingsOfEachListedTypeReadBack()
+        {
+            var serializer = new DbSerializer(FileIn("OprConfig.odbf"));
+
+            TypedSettings.AssertReadBackUnderTurkishCulture(x => serializer.SerializeToDb("Orca", x), () => serializer.DeserializeFromDb<TypedSettings>());
+        }
+
+        [Fact]
+        public void SettingsCompareEveryFieldAndKeepTheirDefaults()
+        {
+            Assert.Equal(new NetworkSettings(), new NetworkSettings());
+            Assert.Equal(new HardwareSettings(), new HardwareSettings());
+            Assert.Equal(new GeneralApplicationSettings(), new GeneralApplicationSettings());
+            Assert.NotEqual(new SmtpEmailSettings { UseSsl = true }, new SmtpEmailSettings());
+            Assert.NotEqual(new BarGraphSettings { BorderSize = 2 }, new BarGraphSettings());
+            Assert.NotEqual(new DigitalDisplaySettings { BorderColor = Color.Red }, new DigitalDisplaySettings());
+
+            var modbus = (ModbusSlaveSettings)new ModbusSlaveSettings { DeviceAddress = 1, TcpPort = 502 }.ToXmlString().ToObject(typeof(ModbusSlaveSettings));
+            var network = (NetworkSettings)new NetworkSettings { SubnetMask = "255.255.0.0" }.ToXmlString().ToObject(typeof(NetworkSettings));
+            Assert.Equal(1, modbus.DeviceAddress);
+            Assert.Equal(502, modbus.TcpPort);
+            Assert.Equal("255.255.0.0", network.SubnetMask);
+        }
+
+        [Fact]
         public void ClientSettingsSaveThenLoadOnNewObjectEqual()
         {
             var client = new ClientSettings
@@ -157,6 +223,9 @@ namespace Orca.Tests
             };
 
             Assert.True(client.Save());
+            var copy = (ClientSettings)client.Clone();
+            copy.GeneralSettings.ColorPalette = PaletteType.Dark;
+            Assert.Equal(PaletteType.Fire, client.GeneralSettings.ColorPalette);
 
             var back = new ClientSettings();
             back.Load();

@@ -26,8 +26,9 @@ namespace Almenix.Opr.Data
                 return false;
             }
             var settings = (BarGraphSettings)obj;
-            // Only the bar colors are compared here.
-            return settings.EmptyBarColor == EmptyBarColor &&
+            // The border settings are compared by the base.
+            return base.Equals(obj) &&
+                   settings.EmptyBarColor == EmptyBarColor &&
                    settings.FilledBarColor == FilledBarColor;
         }
     }

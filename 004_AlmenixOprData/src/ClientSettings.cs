@@ -74,6 +74,7 @@ namespace Almenix.Opr.Data
             clone.ModbusSlaveSettings = (ModbusSlaveSettings)ModbusSlaveSettings.Clone();
             clone.NetworkSettings = (NetworkSettings)NetworkSettings.Clone();
             clone.WebServerSettings = (WebServerSettings)WebServerSettings.Clone();
+            clone.GeneralSettings = (GeneralApplicationSettings)GeneralSettings.Clone();
             return clone;
         }
 

@@ -178,9 +178,10 @@ namespace Almenix.Opr.Data
                     {
                         value = Almenix.Opr.Core.ColorTranslator.ToString((Color)localHolder.Value);
                     }
-                    else if (localHolder.PropertyType.IsGenericType && (localHolder.PropertyType.GetGenericTypeDefinition() == typeof(List<>)))
+                    else if (localHolder.Value is string[] || localHolder.PropertyType.IsGenericType && (localHolder.PropertyType.GetGenericTypeDefinition() == typeof(List<>)))
                     {
-                        // Any List<T> is stored as XML text.
+                        // Any List<T> and a string array are stored as XML text. A null array is
+                        // stored as an empty string.
                         value = Almenix.Opr.Core.SerializationExtensions.ToXmlString(localHolder.Value);
                     }
                     else if (localHolder.PropertyType == typeof(Image))
@@ -195,8 +196,9 @@ namespace Almenix.Opr.Data
                     }
                     else
                     {
-                        // Null values become an empty string.
-                        value = localHolder.Value != null ? localHolder.Value.ToString() : String.Empty;
+                        // Null values become an empty string. The invariant text of the type's
+                        // converter reads back the same way whatever the culture.
+                        value = localHolder.Value != null ? TypeDescriptor.GetConverter(localHolder.PropertyType).ConvertToInvariantString(localHolder.Value) : String.Empty;
                     }
 
                     // With insertMissing false, properties that have no row yet are skipped.
@@ -302,12 +304,9 @@ namespace Almenix.Opr.Data
 
                                 val = value.ToObject(ref2.GetType());
                             }
-                            else if (typeName.StartsWith("System.String[]"))
+                            else if (record.DataType.StartsWith("System.String[]"))
                             {
-                                var type1 = GetAllTypes(typeName2);
-                                var ref2 = CreateGeneric(typeof(string[]), type1);
-
-                                val = value.ToObject(ref2.GetType());
+                                val = !string.IsNullOrEmpty(value) ? value.ToObject(typeof(string[])) : null;
                             }
                             else
                             {
@@ -352,8 +351,9 @@ namespace Almenix.Opr.Data
                                         val = Enum.Parse(typeof(StopBits), value);
                                         break;
                                     default:
-                                        // Other types keep the raw text. Empty text becomes null.
-                                        val = !string.IsNullOrEmpty(value) ? value : null;
+                                        // Other types are read by their converter from the
+                                        // invariant text. Empty text becomes null.
+                                        val = !string.IsNullOrEmpty(value) ? TypeDescriptor.GetConverter(type).ConvertFromInvariantString(value) : null;
                                         break;
                                 }
                             }
@@ -405,6 +405,7 @@ namespace Almenix.Opr.Data
 
             var types = new List<Type>();
             types.Add(typeof(Color));
+            types.Add(typeof(Image));
             types.Add(typeof(Font));
             types.Add(typeof(Point));
             types.Add(typeof(Rectangle));

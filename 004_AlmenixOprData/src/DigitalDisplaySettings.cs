@@ -23,8 +23,8 @@ namespace Almenix.Opr.Data
                 return false;
             }
             var settings = (DigitalDisplaySettings)obj;
-            // Only TextAlignment is compared here.
-            return settings.TextAlignment == TextAlignment;
+            // The border settings are compared by the base.
+            return base.Equals(obj) && settings.TextAlignment == TextAlignment;
         }
     }
 }

@@ -33,9 +33,8 @@ namespace Almenix.Opr.Data
                 return false;
             }
             var settings = (GeneralApplicationSettings)obj;
-            // InterfaceLanguage must be non-null on the instance whose Equals runs the comparison.
             return settings.AutoDetectUsb == AutoDetectUsb &&
-                   settings.InterfaceLanguage.Equals(InterfaceLanguage) &&
+                   string.Equals(settings.InterfaceLanguage, InterfaceLanguage) &&
                    settings.ColorPalette == ColorPalette;
         }
     }

@@ -71,10 +71,9 @@ namespace Almenix.Opr.Data
                 return false;
             }
             var settings = (HardwareSettings)obj;
-            // All three strings must be non-null on the instance whose Equals runs the comparison.
-            return settings.DeviceName.Equals(DeviceName)
-                && settings.ApplicationVersion.Equals(ApplicationVersion)
-                && settings.SerialNumber.Equals(SerialNumber)
+            return string.Equals(settings.DeviceName, DeviceName)
+                && string.Equals(settings.ApplicationVersion, ApplicationVersion)
+                && string.Equals(settings.SerialNumber, SerialNumber)
                 && settings.ModelVersion == ModelVersion;
         }
 

@@ -20,6 +20,9 @@ namespace Almenix.Opr.Data
         {
             SlaveSerialPortSettings = new SerialPortSettings();
             MasterSerialPortSettings = new SerialPortSettings();
+            // These values match the DefaultValue attributes below, as in SerialPortSettings.
+            DeviceAddress = 1;
+            TcpPort = 502;
         }
 
         #region Public Properties
@@ -41,7 +44,7 @@ namespace Almenix.Opr.Data
             set { communication_type = value; }
         }
         /// <summary>
-        /// One byte, 0–255. A new instance holds 0, not 1, until a value is assigned or loaded.
+        /// One byte, 0–255.
         /// </summary>
         [DefaultValue(1)]
         public byte DeviceAddress
@@ -49,9 +52,6 @@ namespace Almenix.Opr.Data
             get { return dev_address;  }
             set { dev_address = value; }
         }
-        /// <summary>
-        /// A new instance holds 0, not 502, until a value is assigned or loaded.
-        /// </summary>
         [DefaultValue(502)]
         public int TcpPort
         {

@@ -9,9 +9,15 @@ namespace Almenix.Opr.Data
     /// </summary>
     public class NetworkSettings : ICloneable
     {
-        /// <summary>
-        /// DefaultValue assigns nothing. A new instance holds null in every string until loaded.
-        /// </summary>
+        public NetworkSettings()
+        {
+            // These values match the DefaultValue attributes below. A new instance holds null in
+            // IpAddress until loaded.
+            DefaultAdapterName = "AX88772B1";
+            SubnetMask = "255.255.0.0";
+            Gateway = "0.0.0.0";
+        }
+
         [DefaultValue("AX88772B1")]
         public string DefaultAdapterName { get; set; }
         public string IpAddress { get; set; }
@@ -39,11 +45,10 @@ namespace Almenix.Opr.Data
                 return false;
             }
             var settings = (NetworkSettings)obj;
-            // The four strings must be non-null on the instance whose Equals runs the comparison.
-            return settings.DefaultAdapterName.Equals(DefaultAdapterName) &&
-                   settings.IpAddress.Equals(IpAddress) &&
-                   settings.SubnetMask.Equals(SubnetMask) &&
-                   settings.Gateway.Equals(Gateway);
+            return string.Equals(settings.DefaultAdapterName, DefaultAdapterName) &&
+                   string.Equals(settings.IpAddress, IpAddress) &&
+                   string.Equals(settings.SubnetMask, SubnetMask) &&
+                   string.Equals(settings.Gateway, Gateway);
         }
     }
 }

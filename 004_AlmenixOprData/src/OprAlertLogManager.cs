@@ -10,8 +10,8 @@ namespace Almenix.Opr.Data
 {
 
     /// <summary>
-    /// Wraps one SQLite alert log file: creates the file and table on first use, and keeps the last
-    /// fetched alert list in memory until the next insert.
+    /// Wraps one SQLite alert log file: creates the file and table on first use, and keeps the
+    /// fetched alert lists in memory until the next insert.
     /// </summary>
     public class OprAlertLogManager
     {
@@ -59,8 +59,8 @@ namespace Almenix.Opr.Data
         }
 
         /// <summary>
-        /// Returns false and logs when the insert throws. The cached list is dropped either way, so
-        /// the next read goes back to the database.
+        /// Returns false and logs when the insert throws. The cached lists are dropped either way,
+        /// so the next read goes back to the database.
         /// </summary>
         public bool AddLog(long channelId, string type, long code, string message, string channelDescription)
         {
@@ -89,24 +89,25 @@ namespace Almenix.Opr.Data
                 }
                 finally
                 {
-                    _cache?.Remove("AlertLogs");
+                    _cache?.Clear();
                 }
             }
         }
 
         public List<AlertLog> GetAlertLogs(int maxRow)
         {
-            // The cache is keyed without maxRow. A second call with a larger maxRow gets the
-            // shorter list cached by the first call until an insert clears it.
-            if (_cache.ContainsKey("AlertLogs"))
-            {
-                // This returns the same list instance every time, so a caller that changes it
-                // changes what later callers get.
-                return _cache["AlertLogs"] as List<AlertLog>;
-            }
-
+            // The cache is keyed by maxRow, so each row limit keeps its own list until an insert
+            // clears them.
+            var key = "AlertLogs" + maxRow;
             lock (Locker)
             {
+                if (_cache.ContainsKey(key))
+                {
+                    // This returns the same list instance every time, so a caller that changes it
+                    // changes what later callers get.
+                    return _cache[key] as List<AlertLog>;
+                }
+
                 var res = new List<AlertLog>();
 
                 // maxRow goes straight into the LIMIT clause. SQLite treats a negative LIMIT as no
@@ -151,12 +152,7 @@ namespace Almenix.Opr.Data
                     });
                 }
 
-                // A second caller may have filled the cache while this thread waited for the lock,
-                // so check again before Add, which throws on a duplicate key.
-                if (!_cache.ContainsKey("AlertLogs"))
-                {
-                    _cache.Add("AlertLogs", res);
-                }
+                _cache.Add(key, res);
 
                 return res;
             }

@@ -92,24 +92,27 @@ namespace Almenix.Opr.Data
                     // compatibleDbVersion 5, Range(2, 4) yields 2,3,4,5; dropping the current 2
                     // leaves 3,4,5.
                     var numbers = Enumerable.Range(dbVersionNumber, compatibleDbVersion - dbVersionNumber + 1).Where(x => x != dbVersionNumber).ToArray();
+                    var reachedVersion = dbVersionNumber;
 
                     foreach (var number in numbers)
                     {
                         if (versionChangeScripts.ContainsKey(number))
                         {
                           var dbScript = versionChangeScripts[number];
-                          if (!string.IsNullOrEmpty(dbScript))
+                          if (!string.IsNullOrEmpty(dbScript) && !_dbProxy.RunCommand(dbScript))
                           {
-                            _dbProxy.RunCommand(dbScript);
+                            break;
                           }  
                         }
+                        reachedVersion = number;
                     }
 
-                    // The stored version is set to compatibleDbVersion even when a key is missing,
-                    // a script is empty or a RunCommand call returns false. Only the result of
-                    // this UPDATE decides the return value.
-                    var sql = string.Format("UPDATE Bag SET Value = {0} WHERE Name = 'DbVersion'", compatibleDbVersion);
-                    return _dbProxy.RunCommand(sql);
+                    // The stored version is raised to the last version whose script ran, so a
+                    // failed script runs again on the next check. A missing key or an empty
+                    // script counts as done. The check succeeds only if every script ran and
+                    // this UPDATE succeeds.
+                    var sql = string.Format("UPDATE Bag SET Value = {0} WHERE Name = 'DbVersion'", reachedVersion);
+                    return _dbProxy.RunCommand(sql) && reachedVersion == compatibleDbVersion;
                 }
 
                 return true;
@@ -275,14 +278,14 @@ namespace Almenix.Opr.Data
 
                                 /*Flow*/
                                 (13, 3, 'Liter per second', 'l/s', ''),
-                                (14, 3, 'Liter per minute', 'd/min', ''),
-                                (15, 3, 'Gallon per second', 'gal/min', ''),
+                                (14, 3, 'Liter per minute', 'l/min', ''),
+                                (15, 3, 'Gallon per second', 'gal/s', ''),
                                 (16, 3, 'Gallon per minute', 'gal/min', ''),
 
                                 /*Density*/
                                 (17, 4, 'Kilogram/liter', 'kg/l', ''),
                                 (18, 4, 'Gram/cm³', 'g/cm³', ''),
-                                (19, 4, 'Ton/m³', 't/cm³', ''),
+                                (19, 4, 'Ton/m³', 't/m³', ''),
 
                                 /*Viscosity*/
                                 (20, 5, 'gram/centimeter/second', 'gr/cm s', ''),
@@ -382,13 +385,12 @@ namespace Almenix.Opr.Data
 
         public List<ConfigItem> GetConfigItems()
         {
-            // Cache hits are read before taking the lock and return the same list instance each
-            // time. Callers that change it change what later callers get until the next write
-            // clears the key.
-            if (_cache.ContainsKey("ConfigItems")) return _cache["ConfigItems"] as List<ConfigItem>;
-
+            // Cache hits return the same list instance each time. Callers that change it change
+            // what later callers get until the next write clears the key.
             lock (Locker)
             {
+                if (_cache.ContainsKey("ConfigItems")) return _cache["ConfigItems"] as List<ConfigItem>;
+
                 //create config item list
                 var configItems = new List<ConfigItem>();
 
@@ -549,10 +551,10 @@ namespace Almenix.Opr.Data
 
         public List<User> GetUsers()
         {
-            if (_cache.ContainsKey("Users")) return _cache["Users"] as List<User>;
-
             lock (Locker)
             {
+                if (_cache.ContainsKey("Users")) return _cache["Users"] as List<User>;
+
                 //create user list
                 var users = new List<User>();
 
@@ -763,10 +765,10 @@ namespace Almenix.Opr.Data
 
         public List<Channel> GetChannels()
         {
-            if (_cache.ContainsKey("Channels")) return _cache["Channels"] as List<Channel>;
-
             lock (Locker)
             {
+                if (_cache.ContainsKey("Channels")) return _cache["Channels"] as List<Channel>;
+
                 //create channel list
                 var channels = new List<Channel>();
 
@@ -991,10 +993,10 @@ namespace Almenix.Opr.Data
 
         public List<Group> GetGroups()
         {
-            if (_cache.ContainsKey("Groups")) return _cache["Groups"] as List<Group>;
-
             lock (Locker)
             {
+                if (_cache.ContainsKey("Groups")) return _cache["Groups"] as List<Group>;
+
                 //create group list
                 var groups = new List<Group>();
 
@@ -1050,10 +1052,10 @@ namespace Almenix.Opr.Data
 
         public List<Group> GetGroupsWithChannels()
         {
-            if (_cache.ContainsKey("GroupsWithChannels")) return _cache["GroupsWithChannels"] as List<Group>;
-
             lock (Locker)
             {
+                if (_cache.ContainsKey("GroupsWithChannels")) return _cache["GroupsWithChannels"] as List<Group>;
+
                 //create group list
                 var groups = new List<Group>();
 
@@ -1226,13 +1228,13 @@ namespace Almenix.Opr.Data
         private List<ProcessBatch> GetProcessBatches(string condition)
         {
             // The single cache entry is returned whatever condition is passed.
-            if (_cache.ContainsKey("ProcessBatches"))
-            {
-                return _cache["ProcessBatches"] as List<ProcessBatch>;
-            }
-
             lock (Locker)
             {
+                if (_cache.ContainsKey("ProcessBatches"))
+                {
+                    return _cache["ProcessBatches"] as List<ProcessBatch>;
+                }
+
                 //create batch process batch list
                 var batches = new List<ProcessBatch>();
 
@@ -1423,10 +1425,10 @@ namespace Almenix.Opr.Data
 
         public List<MeasurementUnit> GetMeasurementUnits()
         {
-            if (_cache.ContainsKey("MeasurementUnits")) return _cache["MeasurementUnits"] as List<MeasurementUnit>;
-
             lock (Locker)
             {
+                if (_cache.ContainsKey("MeasurementUnits")) return _cache["MeasurementUnits"] as List<MeasurementUnit>;
+
                 //create unit list
                 var units = new List<MeasurementUnit>();
 

@@ -101,14 +101,14 @@ namespace Almenix.Opr.Data
 
         public List<AuditLog> GetLogs()
         {
-            // Checked outside the lock. Every caller gets the same cached list instance.
-            if (_cache.ContainsKey("AuditLogs"))
-            {
-                return _cache["AuditLogs"] as List<AuditLog>;
-            }
-                
             lock (Locker)
             {
+                // Every caller gets the same cached list instance.
+                if (_cache.ContainsKey("AuditLogs"))
+                {
+                    return _cache["AuditLogs"] as List<AuditLog>;
+                }
+
                 var logs = new List<AuditLog>();
                 var logTable = _dbProxy.GetDataTable("SELECT LogId, CreateDate, Type, Message  FROM OprLog ORDER BY CreateDate DESC; ");
                 if (logTable == null || logTable.Rows.Count == 0)

@@ -46,13 +46,14 @@ namespace Almenix.Opr.Data
                 return false;
             }
             var settings = (SmtpEmailSettings)obj;
-            // All strings and both recipient lists must be non-null. Recipients are compared in
-            // order, so the same addresses in another order are not equal.
-            return settings.EMailAddress.Equals(EMailAddress) &&
-                   settings.SmtpServer.Equals(SmtpServer) &&
+            // Both recipient lists must be non-null. Recipients are compared in order, so the same
+            // addresses in another order are not equal.
+            return string.Equals(settings.EMailAddress, EMailAddress) &&
+                   string.Equals(settings.SmtpServer, SmtpServer) &&
                    settings.Port == Port &&
-                   settings.Username.Equals(Username) &&
-                   settings.Password.Equals(Password) &&
+                   string.Equals(settings.Username, Username) &&
+                   string.Equals(settings.Password, Password) &&
+                   settings.UseSsl == UseSsl &&
                    settings.Recipients.SequenceEqual(Recipients);
         }
     }
