@@ -123,6 +123,25 @@ namespace Orca.Tests
         }
 
         [Fact]
+        public void ViewerConfigurationSeedsUnitsResetsAndReadsSettingsBack()
+        {
+            MakeConfiguration();
+            var config = new Orca.DataViewer.OprConfigManager(FileIn("OprConfig.odbf"), FileIn("OprDefConfig.odbf"), null);
+            SQLiteConnection.CreateFile(FileIn("New.odbf"));
+            var fresh = new Orca.DataViewer.OprConfigManager(FileIn("New.odbf"));
+            var serializer = new Orca.DataViewer.DbSerializer(FileIn("OprConfig.odbf"));
+
+            Assert.True(fresh.CreateDbSchema());
+            Assert.Equal(new[] { "l/min", "gal/s", "t/m³" }, fresh.GetMeasurementUnits().Where(x => x.UnitId == 14 || x.UnitId == 15 || x.UnitId == 19).Select(x => x.Abbr));
+            Assert.Single(config.GetChannels());
+            Assert.Single(config.GetGroups());
+            config.Reset();
+            Assert.Empty(config.GetChannels());
+            Assert.Empty(config.GetGroups());
+            TypedSettings.AssertReadBackUnderTurkishCulture(x => serializer.SerializeToDb("Orca", x), () => serializer.DeserializeFromDb<TypedSettings>());
+        }
+
+        [Fact]
         public void MistakesAreShownAsMessages()
         {
             _viewer.ShowView(DataViewerInterface.Users);

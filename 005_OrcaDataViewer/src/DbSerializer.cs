@@ -176,13 +176,14 @@ namespace Orca.DataViewer
                 {
                     var propValue = existingConfigurationList.FirstOrDefault(x => x.Name == holder.PropertyName);
                     String propertyValue = string.Empty;
-                    // Colors, generic lists and images get a text encoding that DeserializeFromDb
-                    // reverses by type name. All other values are stored with ToString.
+                    // Colors, generic lists, string arrays and images get a text encoding that
+                    // DeserializeFromDb reverses by type name. All other values are stored as the
+                    // invariant text of their type's converter.
                     if (holder.PropertyType == typeof(Color))
                     {
                         propertyValue = ColorTranslator.ToString((Color) holder.Value);
                     }
-                    else if (holder.PropertyType.IsGenericType &&
+                    else if (holder.Value is string[] || holder.PropertyType.IsGenericType &&
                              holder.PropertyType.GetGenericTypeDefinition() == typeof(List<>))
                     {
                         propertyValue = holder.Value.ToXmlString();
@@ -199,7 +200,9 @@ namespace Orca.DataViewer
                     }
                     else
                     {
-                        propertyValue = holder.Value?.ToString() ?? string.Empty;
+                        propertyValue = holder.Value != null
+                            ? TypeDescriptor.GetConverter(holder.PropertyType).ConvertToInvariantString(holder.Value)
+                            : string.Empty;
                     }
 
                     if (propValue == null && insertMissing)
@@ -296,14 +299,11 @@ namespace Orca.DataViewer
                                 propertyValue = orgPropertyValue.ToObject(ob.GetType()
                                     );
                             }
-                            else if (mainType.StartsWith("System.String[]"))
+                            else if (conf.DataType.StartsWith("System.String[]"))
                             {
-                                var obtype = GetAllTypes(nestingType);
-                                var ob = CreateGeneric(typeof(string[]),
-                                    obtype
-                                    );
-                                propertyValue = orgPropertyValue.ToObject(ob.GetType()
-                                    );
+                                propertyValue = string.IsNullOrEmpty(orgPropertyValue)
+                                    ? null
+                                    : orgPropertyValue.ToObject(typeof(string[]));
                             }
                             else
                             {
@@ -374,13 +374,12 @@ namespace Orca.DataViewer
                                             false
                                             );
                                         break;
-                                    // Types without a case, such as float or UInt32, stay strings.
-                                    // Assigning one of those to a property of a different type
-                                    // then throws in IterateProperties.
+                                    // Types without a case, such as float or UInt32, are read by
+                                    // their converter from the invariant text.
                                     default:
                                         propertyValue = string.IsNullOrEmpty(orgPropertyValue)
                                             ? null
-                                            : orgPropertyValue.ToString();
+                                            : TypeDescriptor.GetConverter(generatedType).ConvertFromInvariantString(orgPropertyValue);
                                         break;
                                 }
                             }
@@ -434,6 +433,7 @@ namespace Orca.DataViewer
             var list = new List<Type>
             {
                 typeof(Color),
+                typeof(Image),
                 typeof(Font),
                 typeof(Point),
                 typeof(Rectangle),

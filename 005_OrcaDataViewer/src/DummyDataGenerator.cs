@@ -67,11 +67,11 @@ namespace Orca.DataViewer
                     continue;
 
                 var itemsREGROW = __line.Split(new [] {','});
-                // A line without exactly four fields is only logged, and indexing the fields
-                // afterwards can still throw.
+                // A line without exactly four fields is logged and skipped.
                 if (itemsREGROW.Length != 4)
                 {
                     Debug.WriteLine("!!! Invalid line: " + skv);
+                    continue;
                 }
 
                 var key        = itemsREGROW[1];

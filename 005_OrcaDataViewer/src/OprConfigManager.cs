@@ -212,14 +212,14 @@ namespace Orca.DataViewer
 
 								/*Flow*/
 								(13, 3, 'Liter per second', 'l/s', ''),
-								(14, 3, 'Liter per minute', 'd/min', ''),
-								(15, 3, 'Gallon per second', 'gal/min', ''),
+								(14, 3, 'Liter per minute', 'l/min', ''),
+								(15, 3, 'Gallon per second', 'gal/s', ''),
 								(16, 3, 'Gallon per minute', 'gal/min', ''),
 
 								/*Density*/
 								(17, 4, 'Kilogram/liter', 'kg/l', ''),
 								(18, 4, 'Gram/cm³', 'g/cm³', ''),
-								(19, 4, 'Ton/m³', 't/cm³', ''),
+								(19, 4, 'Ton/m³', 't/m³', ''),
 
 								/*Viscosity*/
 								(20, 5, 'gram/centimeter/second', 'gr/cm s', ''),
@@ -359,18 +359,17 @@ namespace Orca.DataViewer
         /// <returns></returns>
         public List<ConfigItem> GetConfigItems()
         {
-            //Check cache
-            if (_cache.ContainsKey("ConfigItems"))
-            {
-                // The cached list is returned as the same instance, so a caller that changes it
-                // changes what every later call returns until a write clears the key.
-                return _cache["ConfigItems"] as List<ConfigItem>;
-            }
-
-            // The lock covers the query and the cache insert; the ContainsKey check below covers a
-            // list added while this call waited.
+            // The lock covers the cache check, the query and the cache insert.
             lock (_locker)
             {
+                //Check cache
+                if (_cache.ContainsKey("ConfigItems"))
+                {
+                    // The cached list is returned as the same instance, so a caller that changes it
+                    // changes what every later call returns until a write clears the key.
+                    return _cache["ConfigItems"] as List<ConfigItem>;
+                }
+
                 //new config items list
                 var configItemList = new List<ConfigItem>();
                 //Build sql
@@ -406,8 +405,6 @@ namespace Orca.DataViewer
                 //Add to cache
                 if (!_cache.ContainsKey("ConfigItems"))
                 {
-                    // A list cached by another call in the meantime is kept, and this call returns
-                    // its own separate list.
                     _cache.Add("ConfigItems", configItemList);
                 }
 
@@ -571,15 +568,15 @@ namespace Orca.DataViewer
         /// <returns></returns>
         public List<User> GetUsers()
         {
-            //Check cache
-            if (_cache.ContainsKey("Users"))
-            {
-                return _cache["Users"] as List<User>;
-            }
-
-            // Same cache-then-lock pattern as config items; an empty table result is not cached.
+            // Same pattern as config items; an empty table result is not cached.
             lock (_locker)
             {
+                //Check cache
+                if (_cache.ContainsKey("Users"))
+                {
+                    return _cache["Users"] as List<User>;
+                }
+
                 //create new List
                 var userList = new List<User>();
 
@@ -842,16 +839,16 @@ namespace Orca.DataViewer
         /// <returns></returns>
         public List<Channel> GetChannels()
         {
-            //Check cache
-            if (_cache.ContainsKey("Channels"))
-            {
-                return _cache["Channels"] as List<Channel>;
-            }
-
             // The whole load, including the nested GetGroups call, runs under the shared lock; the
             // lock is re-entrant for the same thread, so the nested call does not block.
             lock (_locker)
             {
+                //Check cache
+                if (_cache.ContainsKey("Channels"))
+                {
+                    return _cache["Channels"] as List<Channel>;
+                }
+
                 //create new List
                 var channelList = new List<Channel>();
 
@@ -948,7 +945,6 @@ namespace Orca.DataViewer
                 //Add to cache
                 if (!_cache.ContainsKey("Channels"))
                 {
-                    // An existing entry from another call is left in place.
                     _cache.Add("Channels", channelList);
                 }
 
@@ -1126,15 +1122,15 @@ namespace Orca.DataViewer
         /// <returns></returns>
         public List<Group> GetGroups()
         {
-            //Check cache
-            if (_cache.ContainsKey("Groups"))
-            {
-                return _cache["Groups"] as List<Group>;
-            }
-
             // Groups are loaded without channels; each gets an empty ChannelList.
             lock (_locker)
             {
+                //Check cache
+                if (_cache.ContainsKey("Groups"))
+                {
+                    return _cache["Groups"] as List<Group>;
+                }
+
                 //create new List
                 var groupList = new List<Group>();
 
@@ -1193,17 +1189,16 @@ namespace Orca.DataViewer
         /// <returns></returns>
         public List<Group> GetGroupsWithChannels()
         {
-            //Check cache
-            if (_cache.ContainsKey("GroupsWithChannels"))
-            {
-                return _cache["GroupsWithChannels"] as List<Group>;
-            }
-
-
             // Same query as GetGroups, but each group gets a fresh Group instance separate from
             // the "Groups" cache.
             lock (_locker)
             {
+                //Check cache
+                if (_cache.ContainsKey("GroupsWithChannels"))
+                {
+                    return _cache["GroupsWithChannels"] as List<Group>;
+                }
+
                 //create new List
                 var groupList = new List<Group>();
 
@@ -1391,15 +1386,15 @@ namespace Orca.DataViewer
         /// <returns></returns>
         public List<ProcessBatch> GetProcessBatches()
         {
-            //Check cache
-            if (_cache.ContainsKey("ProcessBatches"))
-            {
-                return _cache["ProcessBatches"] as List<ProcessBatch>;
-            }
-
             // The list order comes from the query and is kept in the cache.
             lock (_locker)
             {
+                //Check cache
+                if (_cache.ContainsKey("ProcessBatches"))
+                {
+                    return _cache["ProcessBatches"] as List<ProcessBatch>;
+                }
+
                 //create new List
                 var batchList = new List<ProcessBatch>();
 
@@ -1638,16 +1633,16 @@ namespace Orca.DataViewer
         /// <returns></returns>
         public List<MeasurementUnit> GetMeasurementUnits()
         {
-            //Check cache
-            if (_cache.ContainsKey("MeasurementUnits"))
-            {
-                return _cache["MeasurementUnits"] as List<MeasurementUnit>;
-            }
-
-            // Same cache-then-lock pattern; the list follows the table's row order with no ORDER
+            // Same pattern; the list follows the table's row order with no ORDER
             // BY.
             lock (_locker)
             {
+                //Check cache
+                if (_cache.ContainsKey("MeasurementUnits"))
+                {
+                    return _cache["MeasurementUnits"] as List<MeasurementUnit>;
+                }
+
                 //create new List
                 var measureList = new List<MeasurementUnit>();
 
@@ -1696,8 +1691,8 @@ namespace Orca.DataViewer
         /// </summary>
         public void Reset()
         {
-            // Runs without the shared lock and without clearing the cache, so cached channel and
-            // group lists stay until the next channel or group write.
+            // The deletes run without the shared lock. The cache is cleared under it, so later
+            // reads no longer return the deleted channels and groups.
             try
             {
                 //Channels
@@ -1712,6 +1707,11 @@ namespace Orca.DataViewer
 
                 //Groups
                 _dbProxy.RunCommand("DELETE FROM SQLITE_SEQUENCE WHERE NAME='Group';");
+
+                lock (_locker)
+                {
+                    _cache.Clear();
+                }
             }
             catch (Exception ex)
             {
