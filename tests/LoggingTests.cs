@@ -56,7 +56,7 @@ namespace Orca.Tests
             for (int i = 0; i < 50 && !File.ReadAllText(file).Contains("second line"); i++) Thread.Sleep(100);
             string text = File.ReadAllText(file);
             Assert.Contains("[ WARN] [", text);
-            Assert.Contains("first line", text);
+            Assert.Single(File.ReadAllLines(file), x => x.Contains("first line"));
             Assert.Contains("[ERROR] [", text);
             Assert.Contains("second line", text);
         }

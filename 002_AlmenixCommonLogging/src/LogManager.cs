@@ -38,6 +38,11 @@ namespace Almenix.Common.Logging
         internal LogManagerOptions options = null;
         internal string companyName = string.Empty;
 
+        /// <summary>
+        /// The event log manager that logging failures go to, made on the first failure.
+        /// </summary>
+        private static EventLogManager failureLog;
+
         protected LogManager(string loggerName, LogManagerOptions options)
         {
             // An empty name is also rejected, though the exception type says null.
@@ -93,9 +98,9 @@ namespace Almenix.Common.Logging
             {
                 try
                 {
-                    // Logging failures go to the event log instead; a new manager and appender are
-                    // created on every failure, and any error there is ignored.
-                    EventLogManager elm = new EventLogManager("EventLogger", new EventLogManagerOptions());
+                    // Logging failures go to the event log instead; one manager and appender serve
+                    // every failure, and any error there is ignored.
+                    EventLogManager elm = failureLog ?? (failureLog = new EventLogManager("EventLogger", new EventLogManagerOptions()));
 
                     // Only the exception is recorded; the original message is lost.
                     elm.Write(LogType.Error, "", ex2);
