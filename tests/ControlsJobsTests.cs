@@ -46,16 +46,20 @@ namespace Orca.Tests
         public void MessageBoxShowsCaptionMessageAndReturnsTheChosenButton()
         {
             string caption = null, message = null;
+            Label extra = null;
             WhenShown<MessageViewer>(viewer =>
             {
                 caption = viewer.Caption;
                 message = viewer.Message;
+                extra = GenericExtensions.GetChildControls<Label>(viewer).OfType<Label>().Single(x => x.Text == "Pump 2");
                 Ui.Raise(Ui.Field<OxButton>(viewer, "oxButtonOK"));
             });
 
-            DialogResult result = CommonMessageViewer.Show("Question", "Stop the pump?", MessageViewButtons.YesNo, MessageViewIcon.Question);
+            DialogResult result = CommonMessageViewer.Show("Question", "Stop the pump?", MessageViewButtons.YesNo, MessageViewIcon.Question, null, false, 10, null,
+                new List<MessageViewer.DialogMessage> { new MessageViewer.DialogMessage { Text = "Pump 2", Location = new Point(10, 10), Size = new Size(80, 20) } }, null);
 
             Assert.Equal(DialogResult.Yes, result);
+            Assert.True(extra.IsDisposed);
             Assert.Equal("Question", caption);
             Assert.Equal("Stop the pump?", message);
         }
@@ -121,10 +125,12 @@ namespace Orca.Tests
                 Ui.Raise(Ui.ButtonWithTag(keyboard, "201"));
                 Ui.Raise(Ui.ButtonWithTag(keyboard, "102"));
                 Ui.Raise(Ui.ButtonWithTag(keyboard, "102"));
+                Ui.Raise(Ui.ButtonWithTag(keyboard, "201"));
+                Ui.Raise(Ui.ButtonWithTag(keyboard, "108"));
                 Ui.Raise(Ui.ButtonWithTag(keyboard, "202"));
                 Ui.Raise(Ui.ButtonWithTag(keyboard, "111"));
 
-                Assert.Equal("qWw!", keyboard.Value);
+                Assert.Equal("qWwİ!", keyboard.Value);
                 Assert.Equal('*', Ui.Field<TextBox>(keyboard, "textBoxValue").PasswordChar);
             }
 
@@ -133,8 +139,12 @@ namespace Orca.Tests
                 Ui.Raise(Ui.ButtonWithTag(keyboard, "201"));
                 Ui.Raise(Ui.ButtonWithTag(keyboard, "101"));
                 Ui.Raise(Ui.ButtonWithTag(keyboard, "101"));
+                Ui.Raise(Ui.ButtonWithTag(keyboard, "201"));
+                Ui.Raise(Ui.ButtonWithTag(keyboard, "108"));
+                Ui.Raise(Ui.ButtonWithTag(keyboard, "201"));
+                Ui.Raise(Ui.ButtonWithTag(keyboard, "151"));
 
-                Assert.Equal("Qq", keyboard.Value);
+                Assert.Equal("QqİI", keyboard.Value);
             }
         }
 
@@ -170,10 +180,15 @@ namespace Orca.Tests
                 using (var form = new Form())
                 {
                     var field = new TextBox { Tag = "N#MIN=0.5,MAX=99.5", Text = "12.5" };
+                    var wordField = new TextBox { Tag = "N", Text = "abc" };
                     var next = new Button();
-                    form.Controls.AddRange(new Control[] { field, next });
+                    form.Controls.AddRange(new Control[] { field, wordField, next });
                     var manager = new CommonControlManager();
                     manager.BindInputControlEvents(form, next);
+                    manager.BindInputControlEvents(form, next);
+                    object gotFocus = typeof(Control).GetField("GotFocusEvent", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+                    var events = (System.ComponentModel.EventHandlerList)typeof(System.ComponentModel.Component).GetProperty("Events", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(field);
+                    Assert.Single(events[gotFocus].GetInvocationList());
                     decimal shown = -1;
                     DialogResult afterTooHigh = DialogResult.OK;
                     WhenShown<OxNumericInput>(keypad =>
@@ -196,6 +211,16 @@ namespace Orca.Tests
                     Assert.Equal(12.5m, shown);
                     Assert.Equal(DialogResult.None, afterTooHigh);
                     Assert.Equal("3", field.Text);
+
+                    WhenShown<OxNumericInput>(keypad =>
+                    {
+                        shown = keypad.Value;
+                        Ui.Raise(Ui.ButtonWithTag(keypad, "7"));
+                        Ui.Raise(Ui.Field<OxButton>(keypad, "buttonOK"));
+                    });
+                    Ui.Raise(wordField, "GotFocusEvent");
+                    Assert.Equal(0m, shown);
+                    Assert.Equal("7", wordField.Text);
                 }
             }
             finally
@@ -322,11 +347,27 @@ namespace Orca.Tests
 
                 SensorTypeChangedEventArgs changed = null;
                 view.SensorTypeChanged += (s, e) => changed = e;
+                string error = null;
+                WhenShown<MessageViewer>(viewer =>
+                {
+                    error = viewer.Message;
+                    Ui.Raise(Ui.Field<OxButton>(viewer, "oxButtonOK"));
+                });
+                Ui.Call(view, "buttonSave_Click", view, EventArgs.Empty);
+                Assert.Null(changed);
+                Assert.Equal(Almenix.Opr.Resources.Store.General_NoItemSelected, error);
+
+                Ui.Field<ComboBox>(view, "comboBoxSensorType").SelectedIndex = 2;
                 Ui.Field<TextBox>(view, "textBoxFilterTimeConstant").Text = "2.5";
                 Ui.Call(view, "buttonSave_Click", view, EventArgs.Empty);
 
                 Assert.NotNull(changed);
                 Assert.Equal(2.5m, changed.Ftc);
+                Assert.Equal((ushort)2, changed.SensorType);
+
+                Ui.Field<TextBox>(view, "textBoxFilterTimeConstant").Text = "0,5";
+                Ui.Call(view, "buttonSave_Click", view, EventArgs.Empty);
+                Assert.Equal(0.5m, changed.Ftc);
             }
         }
 
@@ -363,12 +404,22 @@ namespace Orca.Tests
             }
 
             using (var button = new OxButton { Text = "OK" })
+            using (var roundButton = new OxRoundedButton())
             {
-                int clicks = 0;
+                int clicks = 0, presses = 0;
                 button.Click += (s, e) => clicks++;
                 Ui.Call(button, "OnClick", EventArgs.Empty);
                 Ui.Raise(button);
                 Assert.Equal(1, clicks);
+
+                foreach (Control pressed in new Control[] { button, roundButton })
+                {
+                    pressed.MouseDown += (s, e) => presses++;
+                    pressed.MouseUp += (s, e) => presses++;
+                    Ui.Call(pressed, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+                    Ui.Call(pressed, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+                }
+                Assert.Equal(4, presses);
             }
         }
 
@@ -404,6 +455,58 @@ namespace Orca.Tests
         }
 
         [Fact]
+        public void ChartAxisLabelsShowItsRangeAtItsMajorTicks()
+        {
+            var start = new DateTime(2026, 1, 1, 12, 0, 0);
+            const string DateFormat = "dd.MM.yy\r\nHH:mm:ss";
+            var chart = new OxRollingChart();
+            chart.InitializeAxis(start, start.AddHours(5), 0, 100, 60);
+            Axis values = chart.Y1Axis;
+            chart.InitializeAxis(start, start.AddHours(5), start.ToOADate(), start.AddHours(5).ToOADate(), 60);
+            chart.Y1Axis.DataType = typeof(DateTime);
+            chart.X1Axis.LeftToRight = true;
+            var cases = new[]
+            {
+                // A vertical axis reads from Maximum at the top down to Minimum, one label a major tick.
+                (values, Enumerable.Range(0, 6).Select(i => ((100 - 20 * i).ToString(CultureInfo.InvariantCulture), new PointF(10, 15 + 50 * i)))),
+                (chart.Y1Axis, Enumerable.Range(0, 6).Select(i => (start.AddHours(5 - i).ToString(DateFormat), new PointF(10, 15 + 50 * i)))),
+                // A horizontal one reads from Minimum at the left to Maximum, whichever way it counts.
+                (chart.X1Axis, Enumerable.Range(0, 6).Select(i => (start.AddHours(i).ToString(DateFormat), new PointF(50 * i, 240))))
+            };
+            chart.Dispose();
+
+            foreach (var (axis, labels) in cases)
+            {
+                axis.Visible = true;
+                axis.MajorTicks = 5;
+                axis.Region = axis.Vertical ? new Rectangle(50, 20, 200, 250) : new Rectangle(20, 200, 250, 150);
+                axis.MajorGridSettings = axis.MinorGridSettings = axis.MinorTickSettings = axis.AxisLineSettings = new DrawableSettings { Enabled = false };
+                axis.MajorTickSettings = new DrawableSettings { Enabled = false, Offset = 5 };
+                axis.LabelSettings = new TextSettings { Visible = true, Color = Color.Black, Offset1 = axis.Vertical ? -40 : 40 };
+                using (var drawn = new Bitmap(400, 320))
+                using (var expected = new Bitmap(400, 320))
+                {
+                    using (Graphics graphics = Graphics.FromImage(drawn))
+                    {
+                        graphics.Clear(Color.White);
+                        axis.Draw(graphics);
+                    }
+                    using (Graphics graphics = Graphics.FromImage(expected))
+                    using (var font = new Font("Arial", 7.5f, FontStyle.Regular))
+                    {
+                        graphics.Clear(Color.White);
+                        foreach (var (text, at) in labels)
+                        {
+                            graphics.DrawString(text, font, Brushes.Black, at);
+                        }
+                    }
+
+                    Assert.Equal(0, Enumerable.Range(0, 400 * 320).Count(p => drawn.GetPixel(p % 400, p / 400) != expected.GetPixel(p % 400, p / 400)));
+                }
+            }
+        }
+
+        [Fact]
         public void BarGaugePlacesAlarmMarkersOnTheRangeFromItsMinimum()
         {
             using (var bar = new SingleBar { Size = new Size(120, 300), LinkedChannel = ChannelWithRange(0, -100, 100), LowerAlarm = -50, HigherAlarm = 50 })
@@ -434,6 +537,10 @@ namespace Orca.Tests
                     Channel channel = ChannelWithRange(425, 0, 1000);
                     channel.ChannelSettings = tile is RelayChannelView ? (ChannelSettings)new ChannelSettingsForAlarmOutput() : new ChannelSettingsForAnalogInput();
                     tile.LinkedChannel = channel;
+                    var font = new Font("Tahoma", 20);
+                    tile.ValueFont = tile.TitleFont = tile.UnitFont = null;
+                    tile.ValueFont = tile.TitleFont = tile.UnitFont = font;
+                    Assert.Equal(new[] { font, font, font }, new[] { tile.ValueFont, tile.TitleFont, tile.UnitFont });
 
                     using (Bitmap bitmap = Ui.Paint(tile))
                     {
@@ -474,10 +581,15 @@ namespace Orca.Tests
             using (var view = new StepControlView())
             {
                 view.LoadStepControlProgram(channel);
+                Ui.Field<TextBox>(view, "textBoxDur1").Text = "42";
                 Ui.Raise(Ui.Field<OxButton>(view, "oxButtonNavigateToNext"));
                 view.LoadStepControlProgram(channel);
 
                 Assert.Equal("Page 2 / 5", Ui.Field<OxLabel>(view, "oxLabelPage").Text);
+                Ui.Raise(Ui.Field<OxButton>(view, "oxButtonNavigateToPrevious"));
+                view.LoadStepControlProgram(channel);
+                Assert.Equal("42", Ui.Field<TextBox>(view, "textBoxDur1").Text);
+                Assert.Equal(42, view.GetStepControlProgram()[0]);
             }
         }
 
@@ -521,6 +633,8 @@ namespace Orca.Tests
                 var panel = Ui.Field<OxColorPalettePanel>(picker, "oxColorPalettePanel1");
                 Ui.Raise(panel.Controls.OfType<OxColorPaletteItem>().Single(x => x.PaletteType == PaletteType.Dark));
                 Assert.Equal(PaletteType.Dark, picker.SelectedPaletteType);
+                picker.Dispose();
+                Assert.True(picker.IsDisposed && panel.IsDisposed);
             }
         }
 
@@ -549,6 +663,10 @@ namespace Orca.Tests
                 panel.Expand();
                 for (int i = 0; i < 50 && !panel.Expanded; i++) { Thread.Sleep(20); Application.DoEvents(); }
                 Assert.Equal(80, panel.Height);
+                int paints = 0;
+                panel.Paint += (s, e) => paints++;
+                Ui.Paint(panel).Dispose();
+                Assert.Equal(1, paints);
             }
         }
     }

@@ -56,6 +56,14 @@ namespace Orca.Tests
 
                 Assert.Equal(channel.StepControlProgram.Take(15), program.Take(15));
                 Assert.Equal(-3, program[program.Length - 1]);
+
+                Ui.Field<TextBox>(view, "textBoxDur1").Text = "ten";
+                Ui.Field<TextBox>(view, "textBoxDur2").Text = "40000";
+                Ui.Field<TextBox>(view, "textBoxSet1").Text = "25,3";
+                Ui.Field<TextBox>(view, "textBoxSet2").Text = "4000";
+                Ui.Raise(Ui.Field<OxButton>(view, "oxButtonNavigateToNext"));
+                program = view.GetStepControlProgram();
+                Assert.Equal(new short[] { 0, 253, 8, 0, 0, 0 }, program.Take(6));
             }
         }
     }

@@ -1095,8 +1095,8 @@ namespace Almenix.Ce.Controls
 				// With a totalizer, the upper half uses 70% of ValueFont and the lower half uses
 				// 50%. Without one, both fonts equal ValueFont, so the choice between them has no
 				// effect.
-				Font largerHalfFont = new Font(ValueFont.Name, hasTotalizer ? ValueFont.Size * 0.7f : ValueFont.Size, ValueFont.Style);
-				Font smallerHalfFont = new Font(ValueFont.Name, hasTotalizer ? ValueFont.Size * 0.5f : ValueFont.Size, ValueFont.Style);
+				using Font largerHalfFont = new Font(ValueFont.Name, hasTotalizer ? ValueFont.Size * 0.7f : ValueFont.Size, ValueFont.Style);
+				using Font smallerHalfFont = new Font(ValueFont.Name, hasTotalizer ? ValueFont.Size * 0.5f : ValueFont.Size, ValueFont.Style);
 
 				if (hasTotalizer) {
 					// With a totalizer the value area is split in half. Example: Height 100 with

@@ -297,10 +297,9 @@ namespace Almenix.Ce.Controls
                     {
                         if (LeftToRight)
                         {
-                            // These labels come from the current clock, one hour per major step,
-                            // not from Minimum or Maximum: step 3 reads now plus three hours.
-                            DateTime d1 = DateTime.Now;
-                            d1 = d1.AddHours(i);
+                            // Counts up from Minimum, so the first label shows Minimum and the
+                            // last shows Maximum, as Series plots them.
+                            DateTime d1 = DateTime.FromOADate(_start + i * minorTicksDelta);
                             // The line break puts the date above the time. The text starts 20
                             // pixels left of the tick and Offset1 below the axis.
                             string s = d1.ToString("dd.MM.yy\r\nHH:mm:ss");
@@ -320,7 +319,8 @@ namespace Almenix.Ce.Controls
                     {
                         if (this.DataType == typeof(double))
                         {
-                            double value = _start + (10 - i) * tickSize;
+                            // The top label shows Maximum and the bottom one Minimum.
+                            double value = _start + (this.MajorTicks - i) * tickSize;
                             // The digits kept follow the magnitude: 0.0345 has a log10 near -1.46,
                             // floor -2, so it keeps 2 decimals and shows 0.03.
                             int decimals = (int)Math.Abs(System.Math.Floor(System.Math.Log10(System.Math.Abs(value))));
@@ -331,11 +331,12 @@ namespace Almenix.Ce.Controls
                                 value = System.Math.Round(value, decimals);
                             }
                             // Invariant culture keeps a decimal point whatever the system locale.
-                            gr.DrawString(value.ToString(CultureInfo.InvariantCulture), drawFont, valueBrush, this.Region.Left + this.LabelSettings.Offset1, this.Region.Top + i * ((this.Vertical ? this.Region.Height : this.Region.Width) / 10) - this.MajorTickSettings.Offset);
+                            gr.DrawString(value.ToString(CultureInfo.InvariantCulture), drawFont, valueBrush, this.Region.Left + this.LabelSettings.Offset1, this.Region.Top + i * tickPos - this.MajorTickSettings.Offset);
                         }
                         else if (this.DataType == typeof(DateTime))
                         {
-                            gr.DrawString((_end + (10 - i) * tickSize).ToString(CultureInfo.InvariantCulture), drawFont, valueBrush, this.Region.Left + this.LabelSettings.Offset1, this.Region.Top + i * ((this.Vertical ? this.Region.Height : this.Region.Width) / 10) - this.MajorTickSettings.Offset);
+                            string s = DateTime.FromOADate(_start + (this.MajorTicks - i) * tickSize).ToString("dd.MM.yy\r\nHH:mm:ss");
+                            gr.DrawString(s, drawFont, valueBrush, this.Region.Left + this.LabelSettings.Offset1, this.Region.Top + i * tickPos - this.MajorTickSettings.Offset);
                         }
                     }
                 }

@@ -234,7 +234,7 @@ namespace Almenix.Ce.Controls
             }
             set
             {
-                if (_valueFont != null)
+                if (value != null)
                 {
                     _valueFont = value;
                     this.InvokeEx(x => x.Invalidate());
@@ -250,7 +250,7 @@ namespace Almenix.Ce.Controls
             }
             set
             {
-                if (_titleFont != null)
+                if (value != null)
                 {
                     _titleFont = value;
                     this.InvokeEx(x => x.Invalidate());
@@ -266,7 +266,7 @@ namespace Almenix.Ce.Controls
             }
             set
             {
-                if (_unitFont != null)
+                if (value != null)
                 {
                     _unitFont = value;
                     this.InvokeEx(x => x.Invalidate());

@@ -34,8 +34,9 @@ namespace Almenix.Ce.Controls
                 _numericInput.Reset();
                 _customKeyboard.Reset();
 
-                // The handler is replaced on each call, so the removal below cannot detach a
-                // handler added by an earlier call.
+                // The handler is replaced on each call, so the one added by an earlier call is
+                // removed below as well.
+                var previousFocusHandler = _focusHandler;
                 _focusHandler = (sender, e) => ControlFocus(sender, e, nextFocusTarget);
 
                 parentControl.IterateControls(control =>
@@ -48,6 +49,7 @@ namespace Almenix.Ce.Controls
                         if (type == "AN" || type == "N")
                         {
                             // handle gotfocus events
+                            control.GotFocus -= previousFocusHandler;
                             control.GotFocus -= _focusHandler;
                             control.GotFocus += _focusHandler;
                         }
@@ -89,8 +91,9 @@ namespace Almenix.Ce.Controls
 
                     if (type == "N")
                     {
-                        // Read and written invariantly, so the value round-trips in any culture.
-                        var value = string.IsNullOrEmpty(txt.Text) ? 0 : Convert.ToDecimal(txt.Text, CultureInfo.InvariantCulture);
+                        // Read and written invariantly, so the value round-trips in any culture. Empty
+                        // or non-numeric text starts the pad at 0.
+                        decimal.TryParse(txt.Text, NumberStyles.Number, CultureInfo.InvariantCulture, out var value);
                         _numericInput.Init(value, tag, constraints);
                         _numericInput.TopMost = true;
                         if (_numericInput.ShowDialog() == DialogResult.OK)
@@ -117,13 +120,19 @@ namespace Almenix.Ce.Controls
                     }
                 }
 
-                // Not reached if anything above throws, so that control stays unhooked.
                 txt.GotFocus += _focusHandler;
                 txt.ResumeLayout();
             }
             catch (Exception ex)
             {
                 Debug.WriteLine("Control focus error: " + ex.Message);
+                // Hooked again and laid out, so the field can still open its input pad.
+                if (sender is Control control)
+                {
+                    control.GotFocus -= _focusHandler;
+                    control.GotFocus += _focusHandler;
+                    control.ResumeLayout();
+                }
             }
 
         }

@@ -120,13 +120,21 @@ namespace Almenix.Ce.Controls
             // text box.
             if (SensorTypeChanged != null)
             {
+                // With no sensor type selected there is nothing to send.
+                if (comboBoxSensorType.SelectedIndex < 0)
+                {
+                    CommonMessageViewer.Show(Store.Error, Store.General_NoItemSelected,
+                        MessageViewButtons.OK, MessageViewIcon.Error);
+                    return;
+                }
+
                 // An empty text box counts as valid and keeps this default of 0.1, the lowest
                 // value in range.
                 var ftc = (decimal)0.1;
-                // Parsing uses the invariant culture, so the decimal separator must be a dot. A
-                // comma is read as a group separator under NumberStyles.Number.
+                // Parsing uses the invariant culture. A comma, as a comma-decimal culture types
+                // it, is read as the decimal separator too.
                 var isNumber = string.IsNullOrEmpty(textBoxFilterTimeConstant.Text)
-                               || decimal.TryParse(textBoxFilterTimeConstant.Text, NumberStyles.Number,
+                               || decimal.TryParse(textBoxFilterTimeConstant.Text.Replace(',', '.'), NumberStyles.Number,
                                    CultureInfo.InvariantCulture, out ftc);
 
                 // The range check is inclusive: 0.1 and 10 are accepted, while 0.09 and 10.01 are
@@ -143,8 +151,7 @@ namespace Almenix.Ce.Controls
 
                 textBoxFilterTimeConstant.Text = string.Empty;
                 // SelectedIndex is the position in the sensor list, not a code looked up
-                // elsewhere. With nothing selected it is -1, and the cast to ushort turns that
-                // into 65535.
+                // elsewhere.
                 SensorTypeChanged(this, new SensorTypeChangedEventArgs((ushort)comboBoxSensorType.SelectedIndex, ftc, SlotId));
             }
         }

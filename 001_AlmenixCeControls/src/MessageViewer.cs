@@ -288,6 +288,7 @@ namespace Almenix.Ce.Controls
                 if (c.Tag != null && c.Tag.ToString() == "1")
                 {
                     panelOuterContainer.Controls.Remove(c);
+                    c.Dispose();
                 }
             }
 

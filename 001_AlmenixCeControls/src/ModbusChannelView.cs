@@ -124,8 +124,8 @@ namespace Almenix.Ce.Controls
             else
                 channel.RegisterList = new Dictionary<byte, Register>();
 
-            channel.RegisterList.Add(1, new Register { Address = 1, Channel = channel, Name = "PV", Minimum = 0, Maximum = 32767, ApplicationLogicType = RegisterApplicationLogicType.Set1, IsFixedDecimalPoint = false, DecimalPoint = 0, DecimalPointRegisterAddress = 2 });
-            channel.RegisterList.Add(11, new Register { Address = 11, Channel = channel, Name = "SET1", Minimum = -32000, Maximum = 32000, ApplicationLogicType = RegisterApplicationLogicType.PV, IsFixedDecimalPoint = false, DecimalPoint = 0, DecimalPointRegisterAddress = 2 });
+            channel.RegisterList.Add(1, new Register { Address = 1, Channel = channel, Name = "PV", Minimum = 0, Maximum = 32767, ApplicationLogicType = RegisterApplicationLogicType.PV, IsFixedDecimalPoint = false, DecimalPoint = 0, DecimalPointRegisterAddress = 2 });
+            channel.RegisterList.Add(11, new Register { Address = 11, Channel = channel, Name = "SET1", Minimum = -32000, Maximum = 32000, ApplicationLogicType = RegisterApplicationLogicType.Set1, IsFixedDecimalPoint = false, DecimalPoint = 0, DecimalPointRegisterAddress = 2 });
 
             // Every register, including ones added above, ends up as a readable and writable input
             // flagged for update.
@@ -144,7 +144,7 @@ namespace Almenix.Ce.Controls
             {
                 using (var bmp = new Bitmap(Width, Height))
                 {
-                    var gr = Graphics.FromImage(bmp);
+                    using var gr = Graphics.FromImage(bmp);
                     gr.Clear(ValueBackColor);
 
                     //for the designer mode, create a temporary channel object
@@ -196,8 +196,8 @@ namespace Almenix.Ce.Controls
                     int valueH = (int)((Height * ValueOffsetsPercentage.Height) / 100 * 0.5);
 
                     // The PV row is drawn at 70% of ValueFont and the Set1 row at 50%.
-                    Font pvFontSet = new Font(ValueFont.Name, ValueFont.Size * 0.7f, ValueFont.Style);
-                    Font totalizerFont = new Font(ValueFont.Name, ValueFont.Size * 0.5f, ValueFont.Style);
+                    using Font pvFontSet = new Font(ValueFont.Name, ValueFont.Size * 0.7f, ValueFont.Style);
+                    using Font totalizerFont = new Font(ValueFont.Name, ValueFont.Size * 0.5f, ValueFont.Style);
 
                     Rectangle pvRectTop = new Rectangle(valueX, valueY, valueW, valueH);
                     DrawIntoRegion(gr, pvRectTop, this.FitTextToControl, ItemAlignment.MiddleRight, pvFontSet, pvFontSet, ValueForeColor, ValueBackColor, true, LinkedChannel == null ? "ERR" : LinkedChannel.ValueStr);

@@ -136,6 +136,7 @@ namespace Almenix.Ce.Controls
             _mouseDownExists = true;
             this._pushed = true;
             this.Invalidate();
+            base.OnMouseDown(e);
         }
 
         /// <summary>
@@ -152,6 +153,7 @@ namespace Almenix.Ce.Controls
             }
 
             _mouseDownExists = false;
+            base.OnMouseUp(e);
         }
 
         protected override void OnDoubleClick(EventArgs e)
@@ -217,7 +219,7 @@ namespace Almenix.Ce.Controls
 
                 if (Image != null)
                 {
-                    ImageAttributes ia = new ImageAttributes();
+                    using ImageAttributes ia = new ImageAttributes();
                     // The top-left pixel's colour is treated as transparent across the whole
                     // image. This requires Image to be a Bitmap, or the cast throws.
                     ia.SetColorKey(((Bitmap)Image).GetPixel(0, 0), ((Bitmap)Image).GetPixel(0, 0));

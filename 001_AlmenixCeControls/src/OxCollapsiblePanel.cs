@@ -24,6 +24,8 @@ namespace Almenix.Ce.Controls
 
         protected override void OnPaint(PaintEventArgs e)
         {
+            base.OnPaint(e);
+            OnPaintBuffer(e);
         }
 
         protected virtual void OnPaintBuffer(PaintEventArgs args)
@@ -81,10 +83,10 @@ namespace Almenix.Ce.Controls
                             // While the panel is open, LastCollapseTime holds MinValue to mean
                             // "not collapsed".
                             this.LastCollapseTime = System.DateTime.MinValue;
+                            // Expanded is set on the UI thread with Height, so a Collapse right
+                            // after cannot leave the flag disagreeing with the height.
+                            this.Expanded = true;
                         });
-                        // Expanded is set only after InvokeEx returns. If it throws, the flag
-                        // keeps its old value and the error goes only to debug output.
-                        this.Expanded = true;
                     }
                     catch (Exception ex)
                     {
@@ -114,8 +116,8 @@ namespace Almenix.Ce.Controls
                             // While the panel is closed, LastExpandTime holds MaxValue to mean
                             // "not expanded".
                             this.LastExpandTime = System.DateTime.MaxValue;
+                            this.Expanded = false;
                         });
-                        this.Expanded = false;
                     }
                     catch (Exception ex)
                     {

@@ -158,7 +158,7 @@ namespace Almenix.Ce.Controls
 
         protected override void Dispose(bool disposing)
         {
-
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

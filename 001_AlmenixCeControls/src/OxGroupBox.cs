@@ -52,7 +52,8 @@ namespace Almenix.Ce.Controls
                SizeF textSize = gr.MeasureString(Title, Font);
                // Painting BackColor behind the caption breaks the border line under the text;
                // starting at 18 leaves 2 pixels before the text at 20.
-               gr.FillRectangle(new SolidBrush(BackColor), new Rectangle(18, 4, (int)textSize.Width + 2, (int)textSize.Height + 2));
+               using (SolidBrush backBrush = new SolidBrush(BackColor))
+                  gr.FillRectangle(backBrush, new Rectangle(18, 4, (int)textSize.Width + 2, (int)textSize.Height + 2));
                gr.DrawString(Title, Font, brush, 20, 2);
             }
          }

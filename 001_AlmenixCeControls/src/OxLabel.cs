@@ -133,7 +133,8 @@ namespace Almenix.Ce.Controls
             {
                 // The width and height are reduced by 1 so that a 1 px border stays inside the
                 // client area.
-                e.Graphics.DrawRectangle(new Pen(BorderColor, _borderSize), new Rectangle(0, 0, Width-1, Height-1));
+                using (Pen pen = new Pen(BorderColor, _borderSize))
+                    e.Graphics.DrawRectangle(pen, new Rectangle(0, 0, Width-1, Height-1));
             }
 
 

@@ -17,7 +17,8 @@ namespace Almenix.Ce.Controls
         {
             base.OnPaint(e);
             if (_borderSize > 0)
-                e.Graphics.DrawRectangle(new Pen(BorderColor, _borderSize), new Rectangle(0, 0, Width - 1, Height - 1));
+                using (Pen pen = new Pen(BorderColor, _borderSize))
+                    e.Graphics.DrawRectangle(pen, new Rectangle(0, 0, Width - 1, Height - 1));
         }
 
         /// <summary>

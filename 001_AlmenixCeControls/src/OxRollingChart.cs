@@ -565,7 +565,8 @@ namespace Almenix.Ce.Controls
                     return;
                 }
 
-                graphics.FillRectangle(new SolidBrush(this.ChartBackground), this.ChartOffset);
+                using (SolidBrush chartBrush = new SolidBrush(this.ChartBackground))
+                    graphics.FillRectangle(chartBrush, this.ChartOffset);
 
                 DateTime dtNow = DateTime.Now;
                 // The time window is recomputed from the clock on every paint, so the chart rolls

@@ -110,11 +110,13 @@ namespace Almenix.Ce.Controls
         protected override void OnMouseDown(MouseEventArgs e)
         {
             Invalidate();
+            base.OnMouseDown(e);
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
         {
             Invalidate();
+            base.OnMouseUp(e);
         }
 
         /// <summary>

@@ -245,7 +245,7 @@ namespace Almenix.Ce.Controls
             {
                 using (Bitmap buffer = new Bitmap(Width, Height))
                 {
-                    Graphics g2 = Graphics.FromImage(buffer);
+                    using Graphics g2 = Graphics.FromImage(buffer);
 
                     // Cleared to the alarm or normal back color so gaps between regions match the
                     // current state.

@@ -260,7 +260,7 @@ namespace Almenix.Ce.Controls
                 using (Pen pen = new Pen(BorderColor, BorderSize))
                 using (Pen borderPen = new Pen(BorderColor, BorderSize + 3))
                 {
-                    Graphics gr = Graphics.FromImage(bitmap);
+                    using Graphics gr = Graphics.FromImage(bitmap);
                     gr.FillRectangle(backBrush, ClientRectangle);
                     gr.DrawRectangle(pen, ClientRectangle);
 

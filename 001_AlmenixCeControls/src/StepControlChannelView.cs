@@ -923,7 +923,7 @@ namespace Almenix.Ce.Controls
 				// once at the end, so a partly drawn view never reaches the screen.
 				using (var buffer = new Bitmap(Width, Height))
 				{
-					Graphics gBuffer = Graphics.FromImage(buffer);
+					using Graphics gBuffer = Graphics.FromImage(buffer);
 					// Fills the whole buffer, in place of the background paint that
 					// OnPaintBackground skips.
 					gBuffer.Clear(ValueBackColor);
@@ -985,8 +985,8 @@ namespace Almenix.Ce.Controls
 					int valueWidth = Width * ValueOffsetsPercentage.Width / 100;
 					int valueHeight = Height * ValueOffsetsPercentage.Height / 100;
 
-					Font valueFont = new Font(ValueFont.Name, ValueFont.Size, ValueFont.Style);
-					Font straitFont = new Font(ValueFont.Name, ValueFont.Size, ValueFont.Style);
+					using Font valueFont = new Font(ValueFont.Name, ValueFont.Size, ValueFont.Style);
+					using Font straitFont = new Font(ValueFont.Name, ValueFont.Size, ValueFont.Style);
 
 					Rectangle valueRegion = new Rectangle(valueLeft, valueTop, valueWidth, valueHeight);
 					DrawIntoRegion(gBuffer, valueRegion, FitTextToControl, ItemAlignment.MiddleRight,

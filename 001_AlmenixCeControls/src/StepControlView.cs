@@ -50,9 +50,9 @@ namespace Almenix.Ce.Controls
             }
 
             // Each page holds 10 steps of 3 shorts each: duration or mark, scaled setpoint, and
-            // flags. Page 2 starts at 2 * 10 * 3 = 60. This page is read from the channel's
-            // program, not from the working copy.
-            short[] pageContent = channel.StepControlProgram.Skip(_activePage * 10 * 3).Take(10 * 3).ToArray();
+            // flags. Page 2 starts at 2 * 10 * 3 = 60. This page is read from the working copy, so
+            // edits kept there are shown again.
+            short[] pageContent = _stepControlProgram.Skip(_activePage * 10 * 3).Take(10 * 3).ToArray();
 
             if (pageContent == null || pageContent.Length == 0) return;
 
@@ -122,22 +122,26 @@ namespace Almenix.Ce.Controls
 
         public short[] GetStepControlProgramPage()
         {
-            // Fields left empty stay 0, so a blank duration or setpoint is written as 0. Flag bits
-            // other than bit 3 start at 0 and are not taken from the loaded program.
+            // Fields left empty or unreadable stay 0, so a blank duration or setpoint is written as
+            // 0, and so is one that does not fit a short. Flag bits other than bit 3 start at 0
+            // and are not taken from the loaded program.
             short[] stepControlProgram = new short[30];
             short decimalPoint = _channel.RegisterList[(byte)2].Value;
 
             this.IterateControls(x => {
                 if (x.Name.StartsWith("textBoxDur") && !string.IsNullOrEmpty(x.Text))
                 {
-                    stepControlProgram[GetOffset(x, "textBoxDur") * 3] = Convert.ToInt16(x.Text);
+                    short.TryParse(x.Text, NumberStyles.Integer, CultureInfo.InvariantCulture, out stepControlProgram[GetOffset(x, "textBoxDur") * 3]);
                 }
-                else if (x.Name.StartsWith("textBoxSet") && !string.IsNullOrEmpty(x.Text))
+                else if (x.Name.StartsWith("textBoxSet") && decimal.TryParse(x.Text.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out decimal value))
                 {
-                    // "25.3" with one decimal place becomes 253. The cast drops any digits beyond
-                    // the scale.
-                    decimal value = Convert.ToDecimal(x.Text, CultureInfo.InvariantCulture) * (decimal)Math.Pow(10, decimalPoint);
-                    stepControlProgram[GetOffset(x, "textBoxSet") * 3 + 1] = (short)value;
+                    // "25.3" or "25,3" with one decimal place becomes 253. The cast drops any
+                    // digits beyond the scale.
+                    value *= (decimal)Math.Pow(10, decimalPoint);
+                    if (value >= short.MinValue && value <= short.MaxValue)
+                    {
+                        stepControlProgram[GetOffset(x, "textBoxSet") * 3 + 1] = (short)value;
+                    }
                 }
             });
 

@@ -109,7 +109,7 @@ namespace Almenix.Ce.Controls
             using (var borderPen = new Pen(BorderColor, BorderSize))
             using (var bmp = new Bitmap(Width, Height))
             {
-                var gr = Graphics.FromImage(bmp);
+                using var gr = Graphics.FromImage(bmp);
 
                 //main canvas ------------------------------------------------------------------------
                 // ------------------------------------------------------------------------------------
