@@ -186,9 +186,7 @@ namespace Orca.Tests
                     var manager = new CommonControlManager();
                     manager.BindInputControlEvents(form, next);
                     manager.BindInputControlEvents(form, next);
-                    object gotFocus = typeof(Control).GetField("GotFocusEvent", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
-                    var events = (System.ComponentModel.EventHandlerList)typeof(System.ComponentModel.Component).GetProperty("Events", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(field);
-                    Assert.Single(events[gotFocus].GetInvocationList());
+                    Assert.Single(Ui.Handlers(field, "GotFocusEvent").GetInvocationList());
                     decimal shown = -1;
                     DialogResult afterTooHigh = DialogResult.OK;
                     WhenShown<OxNumericInput>(keypad =>

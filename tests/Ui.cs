@@ -45,9 +45,17 @@ namespace Orca.Tests
         /// </summary>
         public static void Raise(Control control, string eventKey = "ClickEvent")
         {
+            Handlers(control, eventKey)?.DynamicInvoke(control, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// The handlers subscribed to one of the control's events, by its key name, or null.
+        /// </summary>
+        public static Delegate Handlers(Control control, string eventKey)
+        {
             object key = typeof(Control).GetField(eventKey, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
             var events = (EventHandlerList)typeof(Component).GetProperty("Events", Members).GetValue(control);
-            events[key]?.DynamicInvoke(control, EventArgs.Empty);
+            return events[key];
         }
 
         public static OxButton ButtonWithTag(Control parent, string tag)
