@@ -546,6 +546,12 @@ namespace Orca.Tests
                     }
                 }
             }
+
+            // The Modbus tile's sample channel tags its PV register PV and its SET1 register Set1.
+            var sample = new Channel();
+            using (var modbus = new ModbusChannelView())
+                modbus.TemporaryInitializeChannel(sample);
+            Assert.Equal(new[] { RegisterApplicationLogicType.PV, RegisterApplicationLogicType.Set1 }, new[] { sample.RegisterList[1].ApplicationLogicType, sample.RegisterList[11].ApplicationLogicType });
         }
 
         [Fact]
