@@ -84,15 +84,13 @@ namespace Orca.Tests
             using (var keypad = new OxNumericInput())
             {
                 keypad.Init(5, new[] { "N" }, new InputConstraints { Minimum = 0, Maximum = 50 });
-                Ui.Raise(Ui.ButtonWithTag(keypad, "7"));
-                Ui.Raise(Ui.ButtonWithTag(keypad, "0"));
+                Ui.Press(keypad, "7", "0");
                 Ui.Raise(Ui.Field<OxButton>(keypad, "buttonOK"));
                 Assert.Equal(70m, keypad.Value);
                 Assert.Equal(DialogResult.None, keypad.DialogResult);
 
                 Ui.Raise(Ui.Field<OxButton>(keypad, "oxButtonBack"));
-                Ui.Raise(Ui.ButtonWithTag(keypad, "."));
-                Ui.Raise(Ui.ButtonWithTag(keypad, "5"));
+                Ui.Press(keypad, ".", "5");
                 Ui.Raise(Ui.Field<OxButton>(keypad, "buttonOK"));
 
                 Assert.Equal(7.5m, keypad.Value);
@@ -121,14 +119,7 @@ namespace Orca.Tests
             using (var keyboard = new OxCustomKeyboard())
             {
                 keyboard.Init("", new[] { "AN", "*" });
-                Ui.Raise(Ui.ButtonWithTag(keyboard, "101"));
-                Ui.Raise(Ui.ButtonWithTag(keyboard, "201"));
-                Ui.Raise(Ui.ButtonWithTag(keyboard, "102"));
-                Ui.Raise(Ui.ButtonWithTag(keyboard, "102"));
-                Ui.Raise(Ui.ButtonWithTag(keyboard, "201"));
-                Ui.Raise(Ui.ButtonWithTag(keyboard, "108"));
-                Ui.Raise(Ui.ButtonWithTag(keyboard, "202"));
-                Ui.Raise(Ui.ButtonWithTag(keyboard, "111"));
+                Ui.Press(keyboard, "101", "201", "102", "102", "201", "108", "202", "111");
 
                 Assert.Equal("qWwİ!", keyboard.Value);
                 Assert.Equal('*', Ui.Field<TextBox>(keyboard, "textBoxValue").PasswordChar);
@@ -136,13 +127,7 @@ namespace Orca.Tests
 
             using (var keyboard = new OxCustomKeyboardS2(""))
             {
-                Ui.Raise(Ui.ButtonWithTag(keyboard, "201"));
-                Ui.Raise(Ui.ButtonWithTag(keyboard, "101"));
-                Ui.Raise(Ui.ButtonWithTag(keyboard, "101"));
-                Ui.Raise(Ui.ButtonWithTag(keyboard, "201"));
-                Ui.Raise(Ui.ButtonWithTag(keyboard, "108"));
-                Ui.Raise(Ui.ButtonWithTag(keyboard, "201"));
-                Ui.Raise(Ui.ButtonWithTag(keyboard, "151"));
+                Ui.Press(keyboard, "201", "101", "101", "201", "108", "201", "151");
 
                 Assert.Equal("QqİI", keyboard.Value);
             }
@@ -157,8 +142,7 @@ namespace Orca.Tests
                 foreach (Form form in new Form[] { keyboard, keyboardS2 })
                 {
                     form.Show();
-                    Ui.Raise(Ui.ButtonWithTag(form, "202"));
-                    Ui.Raise(Ui.ButtonWithTag(form, "202"));
+                    Ui.Press(form, "202", "202");
                     Assert.False(Ui.Field<OxButton>(form, "oxButtonShift").Visible);
 
                     Ui.Call(form, "Reset");
@@ -192,9 +176,7 @@ namespace Orca.Tests
                     WhenShown<OxNumericInput>(keypad =>
                     {
                         shown = keypad.Value;
-                        Ui.Raise(Ui.ButtonWithTag(keypad, "2"));
-                        Ui.Raise(Ui.ButtonWithTag(keypad, "0"));
-                        Ui.Raise(Ui.ButtonWithTag(keypad, "0"));
+                        Ui.Press(keypad, "2", "0", "0");
                         Ui.Raise(Ui.Field<OxButton>(keypad, "buttonOK"));
                         afterTooHigh = keypad.DialogResult;
                         Ui.Raise(Ui.Field<OxButton>(keypad, "oxButtonBack"));

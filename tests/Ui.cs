@@ -63,6 +63,15 @@ namespace Orca.Tests
             return GenericExtensions.GetChildControls<OxButton>(parent).OfType<OxButton>().First(x => x.Tag != null && x.Tag.ToString() == tag);
         }
 
+        /// <summary>
+        /// Clicks the parent's buttons with these tags, one after another, as a user types keys.
+        /// </summary>
+        public static void Press(Control parent, params string[] tags)
+        {
+            foreach (string tag in tags)
+                Raise(ButtonWithTag(parent, tag));
+        }
+
         public static Bitmap Paint(Control control)
         {
             var bitmap = new Bitmap(control.Width, control.Height);
