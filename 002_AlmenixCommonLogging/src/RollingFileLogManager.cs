@@ -33,11 +33,11 @@ namespace Almenix.Common.Logging
 
                 if (logger != null && logger.Appenders != null && logger.Appenders.Count > 0)
                 {
-                    var rollingFileLogger = logger.Appenders[0] as RollingFileAppender;
+                    var rollingFileAppender = logger.Appenders[0] as RollingFileAppender;
 
-                    if (rollingFileLogger != null)
+                    if (rollingFileAppender != null)
                     {
-                        return rollingFileLogger.File;
+                        return rollingFileAppender.File;
                     }
                 }
 
