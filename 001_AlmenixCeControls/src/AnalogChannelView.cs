@@ -292,7 +292,7 @@ namespace Almenix.Ce.Controls
 					Name = "DP1",
 					Minimum = 0,
 					Maximum = 3,
-					ApplicationLogicType = RegisterApplicationLogicType.Readonly,
+					ApplicationLogicType = RegisterApplicationLogicType.ReadOnly,
 					IsFixedDecimalPoint = true,
 					DecimalPoint = 0,
 					DecimalPointRegisterAddress = 2
@@ -306,7 +306,7 @@ namespace Almenix.Ce.Controls
 					Name = "PV",
 					Minimum = 0,
 					Maximum = 32767,
-					ApplicationLogicType = RegisterApplicationLogicType.Readonly,
+					ApplicationLogicType = RegisterApplicationLogicType.ReadOnly,
 					IsFixedDecimalPoint = false,
 					DecimalPoint = 0,
 					DecimalPointRegisterAddress = 2
@@ -1008,7 +1008,7 @@ namespace Almenix.Ce.Controls
 
             // These flags are applied after all entries are added, so every register ends up as a
             // readable and writable holding register marked for update. This overrides
-            // ApplicationLogicType for the registers listed as Readonly.
+            // ApplicationLogicType for the registers listed as ReadOnly.
             foreach (var item in channel.RegisterList) {
                 item.Value.ModbusChannelType = ModbusChannelType.Holding;
                 item.Value.CanRead = true;

@@ -43,7 +43,6 @@ namespace Almenix.Opr.Instrumentation
         Reserved = 0,
         Mandatory = 1,
         ReadOnly = 2,
-        Readonly = ReadOnly,
         ReadWrite = 3,
         PV = 4,
         Set1 = 5
