@@ -16,7 +16,7 @@ namespace Almenix.Opr.Data
         /// </summary>
         public new object Clone()
         {
-            return (BarGraphSettings)MemberwiseClone();
+            return MemberwiseClone();
         }
 
         public override bool Equals(object obj)

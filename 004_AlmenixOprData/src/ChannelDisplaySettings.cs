@@ -14,7 +14,7 @@ namespace Almenix.Opr.Data
 
         public object Clone()
         {
-            return (ChannelDisplaySettings)MemberwiseClone();
+            return MemberwiseClone();
         }
 
         public override bool Equals(object obj)

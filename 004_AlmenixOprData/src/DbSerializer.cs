@@ -90,10 +90,10 @@ namespace Almenix.Opr.Data
                         {                             
                             // Matching is by full dotted name, e.g. "Orca.Display.Palette". With
                             // no matching row, the property keeps the value its constructor gave.
-                            var val2 = holderList.FirstOrDefault(x => x.PropertyName == propertyName);
-                            if (val2 != null)
+                            var holder = holderList.FirstOrDefault(x => x.PropertyName == propertyName);
+                            if (holder != null)
                             {
-                                propertyInfo.SetValue(obj, val2.Value, null);
+                                propertyInfo.SetValue(obj, holder.Value, null);
                             }
                         }
                         else
@@ -263,7 +263,7 @@ namespace Almenix.Opr.Data
                     // one part and an empty element type.
                     var typeParts = record.DataType.Split('[', ']');
                     var typeName = typeParts[0];
-                    var typeName2 = typeParts.Length > 1 ? typeParts[1] : String.Empty;
+                    var elementTypeName = typeParts.Length > 1 ? typeParts[1] : String.Empty;
 
                     var type = GetAllTypes(typeName);
                     // Only types listed in GetAllTypes can be read. Any other stored type throws.
@@ -274,9 +274,7 @@ namespace Almenix.Opr.Data
 
                     object val = null;
                     var value = record.Value;
-                    var item = typeName;
-
-                    switch (item)
+                    switch (typeName)
                     {
                         case "System.Drawing.Color":
                             {
@@ -297,12 +295,12 @@ namespace Almenix.Opr.Data
                         default:
                             if (typeName.StartsWith("System.Collections.Generic.List"))
                             {
-                                var type1 = GetAllTypes(typeName2);
+                                var elementType = GetAllTypes(elementTypeName);
                                 // The list instance is built only so its closed type can be passed
                                 // to ToObject.
-                                var ref2 = CreateGeneric(typeof(List<>), type1);
+                                var list = CreateGeneric(typeof(List<>), elementType);
 
-                                val = value.ToObject(ref2.GetType());
+                                val = value.ToObject(list.GetType());
                             }
                             else if (record.DataType.StartsWith("System.String[]"))
                             {

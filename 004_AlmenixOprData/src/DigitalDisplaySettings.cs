@@ -13,7 +13,7 @@ namespace Almenix.Opr.Data
         /// </summary>
         public new object Clone()
         {
-            return (DigitalDisplaySettings)MemberwiseClone();
+            return MemberwiseClone();
         }
 
         public override bool Equals(object obj)

@@ -170,8 +170,7 @@ namespace Almenix.Opr.Data
         public object Clone()
         {
             // All fields are value types or enums, so this is a full copy.
-            var clone = (SerialPortSettings)MemberwiseClone();
-            return clone;
+            return MemberwiseClone();
         }
 
         public override bool Equals(object obj)

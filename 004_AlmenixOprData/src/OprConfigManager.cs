@@ -62,8 +62,7 @@ namespace Almenix.Opr.Data
                     var sql = string.Format(@"CREATE TABLE Bag ( BagId PRIMARY KEY NOT NULL, Name VARCHAR (100) NOT NULL, Value TEXT, Description TEXT);
                             INSERT INTO BAG(BagId, Name, Value, Description) VALUES (1,'AppVersion','1.0.0.19','Version of the application using DB');
                             INSERT INTO BAG(BagId, Name, Value, Description) VALUES (2,'DbVersion','1','Db version, sequentally incremented');", appVersion, compatibleDbVersion);
-                    var res1 = _dbProxy.RunCommand(sql);
-                    if (!res1)
+                    if (!_dbProxy.RunCommand(sql))
                     {
                         return false;
                     }
@@ -1220,9 +1219,8 @@ namespace Almenix.Opr.Data
 
         public List<ProcessBatch> GetProcessBatches()
         {
-            var where = string.Empty;
             // An empty condition selects every batch.
-            return GetProcessBatches(where);
+            return GetProcessBatches(string.Empty);
         }
 
         private List<ProcessBatch> GetProcessBatches(string condition)

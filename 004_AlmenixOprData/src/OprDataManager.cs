@@ -66,7 +66,6 @@ namespace Almenix.Opr.Data
             {
                 try
                 {
-                    var st = System.Diagnostics.Stopwatch.StartNew();
                     var cmdTexts = new List<string>();
                     for (var i = 0; i < channelData.Length; i++)
                     {
@@ -77,7 +76,6 @@ namespace Almenix.Opr.Data
                         cmdTexts.Add(string.Format(CultureInfo.InvariantCulture, "INSERT INTO [ChannelData] (ChannelId, CreateDate,Value,Status) VALUES({0}, '{1}',{2},{3});",
                             data.ChannelId, data.CreateDate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), data.Value, data.Status));
                     }
-                    st.Stop();
                     _dbProxy.RunCommand(cmdTexts.ToArray());
                     return true;
                 }

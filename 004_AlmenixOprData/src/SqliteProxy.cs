@@ -114,9 +114,9 @@ namespace Almenix.Opr.Data
                         cmd.ExecuteNonQuery();
 
                         //sonucun dönmesi
-                        using (SQLiteCommand LastRowCommand = new SQLiteCommand("select last_insert_rowid()", conn))
+                        using (SQLiteCommand lastRowCommand = new SQLiteCommand("select last_insert_rowid()", conn))
                         {
-                            this.LastInsertedId = (Int64)LastRowCommand.ExecuteScalar();
+                            this.LastInsertedId = (Int64)lastRowCommand.ExecuteScalar();
                         }
                         return true;
                     }
@@ -142,8 +142,6 @@ namespace Almenix.Opr.Data
                 using (var connection = new SQLiteConnection("Data Source=" + this._dbFileName))
                 {
                     connection.Open();
-                    var stopWatch = new Stopwatch();
-                    stopWatch.Start();
 
                     using (var command = new SQLiteCommand(connection))
                     {

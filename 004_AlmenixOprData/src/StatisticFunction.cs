@@ -11,10 +11,7 @@ namespace Almenix.Opr.Data
         {
             public static double Mean(double[] values)
             {
-                double result;
-                result = Enumerable.Sum(values);
-                result /= values.Length;
-                return result;
+                return values.Sum() / values.Length;
             }
 
             public static double StandardDeviation(double[] values)
@@ -24,11 +21,8 @@ namespace Almenix.Opr.Data
 
             public static double Variance(double[] values)
             {
-                double result;
                 var m = Mean(values);
-                result = Enumerable.Sum(values, d => Math.Pow(d - m, 2));
-                result /= values.Length;
-                return result;
+                return values.Sum(d => Math.Pow(d - m, 2)) / values.Length;
             }
 
             /// <summary>

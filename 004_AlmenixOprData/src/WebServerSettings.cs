@@ -15,7 +15,7 @@ namespace Almenix.Opr.Data
 
         public object Clone()
         {
-            return (WebServerSettings)MemberwiseClone();
+            return MemberwiseClone();
         }
 
         public override bool Equals(object obj)
