@@ -174,7 +174,7 @@ namespace Orca.DataViewer
 
                 foreach (var holder in holderList)
                 {
-                    var propValue = existingConfigurationList.FirstOrDefault(x => x.Name == holder.PropertyName);
+                    var configItem = existingConfigurationList.FirstOrDefault(x => x.Name == holder.PropertyName);
                     String propertyValue = string.Empty;
                     // Colors, generic lists, string arrays and images get a text encoding that
                     // DeserializeFromDb reverses by type name. All other values are stored as the
@@ -205,7 +205,7 @@ namespace Orca.DataViewer
                             : string.Empty;
                     }
 
-                    if (propValue == null && insertMissing)
+                    if (configItem == null && insertMissing)
                     {
                         //Insert Config
                         var newConfig = new ConfigItem()
@@ -220,19 +220,19 @@ namespace Orca.DataViewer
                             Status = 1
                         };
 
-                        propValue = newConfig;
-                        mItemsToSave.Add(propValue);
+                        configItem = newConfig;
+                        mItemsToSave.Add(configItem);
                     }
-                    else if (propValue.Value != propertyValue && updateValues)
+                    else if (configItem.Value != propertyValue && updateValues)
                     {
-                        propValue.ModifyDate = DateTime.Now;
-                        propValue.DataFormat = null;
-                        propValue.DataType = holder.PropertyType.ToString();
-                        propValue.Value = propertyValue;
-                        propValue.DefaultValue = holder.DefaultValue != null ? holder.DefaultValue.ToString() : string.Empty;
-                        propValue.Status = 1;
-                        propValue.ModifyDate = DateTime.Now;
-                        mExistingItemsToSave.Add(propValue);
+                        configItem.ModifyDate = DateTime.Now;
+                        configItem.DataFormat = null;
+                        configItem.DataType = holder.PropertyType.ToString();
+                        configItem.Value = propertyValue;
+                        configItem.DefaultValue = holder.DefaultValue != null ? holder.DefaultValue.ToString() : string.Empty;
+                        configItem.Status = 1;
+                        configItem.ModifyDate = DateTime.Now;
+                        mExistingItemsToSave.Add(configItem);
                     }
                 }
 
@@ -290,13 +290,13 @@ namespace Orca.DataViewer
                         default:
                             if (mainType.StartsWith("System.Collections.Generic.List"))
                             {
-                                var obtype = GetAllTypes(nestingType);
+                                var elementType = GetAllTypes(nestingType);
                                 // The instance is created only to obtain the closed List<T> type
                                 // that the text is converted into.
-                                var ob = CreateGeneric(typeof(List<>),
-                                    obtype
+                                var list = CreateGeneric(typeof(List<>),
+                                    elementType
                                     );
-                                propertyValue = orgPropertyValue.ToObject(ob.GetType()
+                                propertyValue = orgPropertyValue.ToObject(list.GetType()
                                     );
                             }
                             else if (conf.DataType.StartsWith("System.String[]"))
@@ -396,7 +396,7 @@ namespace Orca.DataViewer
 
                 // T needs a public parameterless constructor. Paths must start with "Orca" to
                 // match, so entries written under another prefix are not applied.
-                object data = (T) Activator.CreateInstance(typeof(T));
+                object data = Activator.CreateInstance(typeof(T));
                 IterateProperties(holderList, true, data, "Orca", String.Empty);
                 return (T) data;
             }

@@ -604,8 +604,8 @@ namespace Orca.DataViewer
                         Name = row["Name"].ToString(),
                         Surname = row["Surname"].ToString(),
                         CreateDate = (DateTime)row["CreateDate"],
-                        UpdateDate = (DateTime?)(row["UpdateDate"] == DBNull.Value ? (DateTime?)null : (DateTime)row["UpdateDate"]),
-                        Role = (UserRole)(int)(long)row["Role"]
+                        UpdateDate = row["UpdateDate"] == DBNull.Value ? (DateTime?)null : (DateTime)row["UpdateDate"],
+                        Role = (UserRole)(long)row["Role"]
                     });
                 }
 
@@ -638,9 +638,7 @@ namespace Orca.DataViewer
 
                     var command = new SQLiteCommand(commandText);
                     command.Parameters.Add(new SQLiteParameter("@UserId", user.UserId));
-                    var result = _dbProxy.RunCommand(command);
-
-                    return result;
+                    return _dbProxy.RunCommand(command);
                 }
                 catch
                 {
@@ -811,9 +809,7 @@ namespace Orca.DataViewer
 
                     var command = new SQLiteCommand(commandText);
                     command.Parameters.Add(new SQLiteParameter("@ChannelId", selectedChannel.ChannelId));
-                    var result = _dbProxy.RunCommand(command);
-
-                    return result;
+                    return _dbProxy.RunCommand(command);
                 }
                 catch
                 {
@@ -1092,9 +1088,7 @@ namespace Orca.DataViewer
 
                     var command = new SQLiteCommand(commandText);
                     command.Parameters.Add(new SQLiteParameter("@GroupId", selectedGroup.GroupId));
-                    var result = _dbProxy.RunCommand(command);
-
-                    return result;
+                    return _dbProxy.RunCommand(command);
                 }
                 catch
                 {
@@ -1426,13 +1420,13 @@ namespace Orca.DataViewer
                         BatchId = (long)row["BatchId"],
                         BatchNumber = row["BatchNumber"].ToString(),
                         ProductType = row["ProductType"] == DBNull.Value ? null : row["ProductType"].ToString(),
-                        Status = (ProcessBatchStatus)(int)(long)row["Status"],
+                        Status = (ProcessBatchStatus)(long)row["Status"],
                         CreateDate = (DateTime)row["CreateDate"],
-                        StartDate = (DateTime?)(row["StartDate"] == DBNull.Value ? (DateTime?)null : (DateTime)row["StartDate"]),
-                        FinishDate = (DateTime?)(row["FinishDate"] == DBNull.Value ? (DateTime?)null : (DateTime)row["FinishDate"]),
+                        StartDate = row["StartDate"] == DBNull.Value ? (DateTime?)null : (DateTime)row["StartDate"],
+                        FinishDate = row["FinishDate"] == DBNull.Value ? (DateTime?)null : (DateTime)row["FinishDate"],
                         CreatedUserId = (long)row["CreatedUserId"],
-                        StartedUserId = (long?)(row["StartedUserId"] == DBNull.Value ? (long?)null : (long)row["StartedUserId"]),
-                        FinishedUserId = (long?)(row["FinishedUserId"] == DBNull.Value ? (long?)null : (long)row["FinishedUserId"]),
+                        StartedUserId = row["StartedUserId"] == DBNull.Value ? (long?)null : (long)row["StartedUserId"],
+                        FinishedUserId = row["FinishedUserId"] == DBNull.Value ? (long?)null : (long)row["FinishedUserId"],
                     });
                 }
 
@@ -1464,9 +1458,7 @@ namespace Orca.DataViewer
 
                     var command = new SQLiteCommand(commandText);
                     command.Parameters.Add(new SQLiteParameter("@BatchId", batch.BatchId));
-                    var result = _dbProxy.RunCommand(command);
-
-                    return result;
+                    return _dbProxy.RunCommand(command);
                 }
                 catch
                 {
@@ -1608,9 +1600,7 @@ namespace Orca.DataViewer
 
                     var command = new SQLiteCommand(commandText);
                     command.Parameters.Add(new SQLiteParameter("@UnitId", unit.UnitId));
-                    var result = _dbProxy.RunCommand(command);
-
-                    return result;
+                    return _dbProxy.RunCommand(command);
                 }
                 catch
                 {

@@ -285,7 +285,7 @@ namespace Orca.DataViewer
                 {
                     using (SQLiteTransaction sqlTrans = sqlCon.BeginTransaction())
                     {
-                        var result = RunCommand("PRAGMA journal_mode = OFF;PRAGMA synchronous = OFF;");
+                        RunCommand("PRAGMA journal_mode = OFF;PRAGMA synchronous = OFF;");
                         // There is no catch here. A failing query leaves the transaction
                         // uncommitted, so disposing it rolls everything back and the exception
                         // reaches the caller.
