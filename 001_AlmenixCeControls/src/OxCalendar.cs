@@ -234,9 +234,9 @@ namespace Almenix.Ce.Controls
             _datePartList.Clear();
 
             // A tenth of the height is left for the header; the rest holds a 3 by 4 grid. For a
-            // height of 300, hgh1 is 30 and each row is 90.
-            int hgh1 = Height / 10;
-            int hgh = (Height - hgh1) / 3;
+            // height of 300, titleRowHeight is 30 and each row is 90.
+            int titleRowHeight = Height / 10;
+            int hgh = (Height - titleRowHeight) / 3;
             int wdt = Width / 4;
 
             DrawButtons(gr);
@@ -245,7 +245,7 @@ namespace Almenix.Ce.Controls
             // highlighted year is always the first cell.
             DateTime yDateTime = new DateTime(PreSelectedDateTime.Year, 1, 1, 0, 0, 0, 0);
 
-            using (var penBlue1 = new Pen(Color.Gray, 1))
+            using (var penGray1 = new Pen(Color.Gray, 1))
                 using (var penGray0 = new Pen(Color.Gray, 0))
                     using (var font = new Font("Tahoma", 12, FontStyle.Bold))
                         using (var BrushBlack = new SolidBrush(Color.Black))
@@ -260,14 +260,14 @@ namespace Almenix.Ce.Controls
                                         {
                                             DateTime yearDateTime = yDateTime.AddYears(j * 4 + i);
 
-                                            var rect = new Rectangle(i * wdt, hgh1 + j * hgh, wdt, hgh);
+                                            var rect = new Rectangle(i * wdt, titleRowHeight + j * hgh, wdt, hgh);
                                             if (yearDateTime.Year == PreSelectedDateTime.Year)
                                             {
-                                                DrawText(gr, yearDateTime.Year.ToString(CultureInfo.InvariantCulture), rect, penBlue1, BrushBlack, BrushGray, font);
+                                                DrawText(gr, yearDateTime.Year.ToString(CultureInfo.InvariantCulture), rect, penGray1, BrushBlack, BrushGray, font);
                                             }
                                             else
                                             {
-                                                DrawText(gr, yearDateTime.Year.ToString(CultureInfo.InvariantCulture), rect, penBlue1, BrushBlack, BrushWhite, font);
+                                                DrawText(gr, yearDateTime.Year.ToString(CultureInfo.InvariantCulture), rect, penGray1, BrushBlack, BrushWhite, font);
                                             }
 
                                             _datePartList.Add(new DatePart { DatePartType = DatePartType.Year, Rect = rect, Value = yearDateTime.Year });
@@ -280,8 +280,8 @@ namespace Almenix.Ce.Controls
         {
             _datePartList.Clear();
 
-            int hgh1 = Height / 10;
-            int hgh = (Height - hgh1) / 3;
+            int titleRowHeight = Height / 10;
+            int hgh = (Height - titleRowHeight) / 3;
             int wdt = Width / 4;
 
             // Month names come from the current culture, so the labels follow the system language.
@@ -292,7 +292,7 @@ namespace Almenix.Ce.Controls
 
             DateTime yDateTime = new DateTime(PreSelectedDateTime.Year, 1, 1, 0, 0, 0, 0);
 
-            using (var penBlue1 = new Pen(Color.Gray, 1))
+            using (var penGray1 = new Pen(Color.Gray, 1))
                 using (var penGray0 = new Pen(Color.Gray, 0))
                     using (var font = new Font("Tahoma", 12, FontStyle.Bold))
                         using (var WBrushWhite = new SolidBrush(Color.White))
@@ -307,14 +307,14 @@ namespace Almenix.Ce.Controls
                                         {
                                             DateTime monthDateTime = yDateTime.AddMonths(j * 4 + i);
 
-                                            var rect = new Rectangle(i * wdt, hgh1 + j * hgh, wdt, hgh);
+                                            var rect = new Rectangle(i * wdt, titleRowHeight + j * hgh, wdt, hgh);
                                             if (monthDateTime.Month == PreSelectedDateTime.Month)
                                             {
-                                                DrawText(gr, mNames[j * 4 + i], rect, penBlue1, BrushBlack, DBrushGray, font);
+                                                DrawText(gr, mNames[j * 4 + i], rect, penGray1, BrushBlack, DBrushGray, font);
                                             }
                                             else
                                             {
-                                                DrawText(gr, mNames[j * 4 + i], rect, penBlue1, BrushBlack, WBrushWhite, font);
+                                                DrawText(gr, mNames[j * 4 + i], rect, penGray1, BrushBlack, WBrushWhite, font);
                                             }
 
                                             _datePartList.Add(new DatePart { DatePartType = DatePartType.Month, Rect = rect, Value = monthDateTime.Month });
@@ -344,7 +344,7 @@ namespace Almenix.Ce.Controls
 
             using (var borderPen = new Pen(BorderColor, BorderSize))
                 using (var penGray0 = new Pen(Color.Gray, 0))
-                    using (var penBlue1 = new Pen(Color.Gray, 1))
+                    using (var penGray1 = new Pen(Color.Gray, 1))
                         using (var bigFont = new Font("Tahoma", 16, FontStyle.Bold))
                             using (var font = new Font("Tahoma", 12, FontStyle.Bold))
                                 using (var smfont = new Font("Tahoma", 10, FontStyle.Bold))
@@ -371,22 +371,22 @@ namespace Almenix.Ce.Controls
                                                                     DrawText(gr, dayName, new Rectangle(j * wdt, HeaderHeight, wdt, DayNameHeight), penGray0, BrushBlack, WBrushGray, font);
                                                                 }
 
-                                                                DateTime dt1 = new DateTime(PreSelectedDateTime.Year, PreSelectedDateTime.Month, 1, 0, 0, 0, 0);
+                                                                DateTime firstOfMonth = new DateTime(PreSelectedDateTime.Year, PreSelectedDateTime.Month, 1, 0, 0, 0, 0);
                                                                 // Last day of the shown month; days after it are
                                                                 // drawn grey.
-                                                                DateTime dt2 = dt1.AddMonths(1).AddDays(-1);
+                                                                DateTime lastOfMonth = firstOfMonth.AddMonths(1).AddDays(-1);
                                                                 int hPos = -1;
 
                                                                 // Steps back to the Monday on or before the 1st.
                                                                 // DayOfWeek counts Sunday as 0, so (d - 1 + 7) % 7
                                                                 // turns Monday into 0 and Sunday into 6; a month
                                                                 // starting on a Sunday steps back 6 days.
-                                                                DateTime yDateTime = dt1.AddDays(-((((int)dt1.DayOfWeek - 1) + 7) % 7));
+                                                                DateTime gridStart = firstOfMonth.AddDays(-((((int)firstOfMonth.DayOfWeek - 1) + 7) % 7));
                                                                 // The loop fills six whole weeks (42 cells) from the
                                                                 // starting Monday.
-                                                                DateTime yDateTime2 = yDateTime.AddDays(42);
+                                                                DateTime gridEnd = gridStart.AddDays(42);
 
-                                                                for (var cdt = yDateTime; cdt < yDateTime2; cdt = cdt.AddDays(1))
+                                                                for (var cdt = gridStart; cdt < gridEnd; cdt = cdt.AddDays(1))
                                                                 {
                                                                     // Column index with Monday as 0, using the same rule
                                                                     // as the grid start.
@@ -403,13 +403,13 @@ namespace Almenix.Ce.Controls
                                                                     // among the greyed days of a neighbouring month.
                                                                     if (cdt == SelectedDateTime.Date)
                                                                     {
-                                                                        DrawText(gr, cdt.Day.ToString(CultureInfo.InvariantCulture), rect, penBlue1, DBrushBlack, DBrushGray, smfont);
+                                                                        DrawText(gr, cdt.Day.ToString(CultureInfo.InvariantCulture), rect, penGray1, DBrushBlack, DBrushGray, smfont);
                                                                     }
-                                                                    else if (cdt < dt1)
+                                                                    else if (cdt < firstOfMonth)
                                                                     {
                                                                         DrawText(gr, cdt.Day.ToString(CultureInfo.InvariantCulture), rect, penGray0, DBrushGray, WBrushWhite, smfont);
                                                                     }
-                                                                    else if (cdt > dt2)
+                                                                    else if (cdt > lastOfMonth)
                                                                     {
                                                                         DrawText(gr, cdt.Day.ToString(CultureInfo.InvariantCulture), rect, penGray0, DBrushGray, WBrushWhite, smfont);
                                                                     }

@@ -245,11 +245,11 @@ namespace Almenix.Ce.Controls
             {
                 using (Bitmap buffer = new Bitmap(Width, Height))
                 {
-                    using Graphics g2 = Graphics.FromImage(buffer);
+                    using Graphics gr = Graphics.FromImage(buffer);
 
                     // Cleared to the alarm or normal back color so gaps between regions match the
                     // current state.
-                    g2.Clear(IsAlarmActive ? AlarmValueBackColor : ValueBackColor);
+                    gr.Clear(IsAlarmActive ? AlarmValueBackColor : ValueBackColor);
 
                     int offsetXBase = 0;
                     int offsetYBase = 0;
@@ -257,7 +257,7 @@ namespace Almenix.Ce.Controls
                     // Integer math truncates: Height 75 with Top 20 gives 15 px.
                     var titleHeight = Height * ValueOffsetsPercentage.Top / 100;
 
-                    DrawIntoRegion(g2, new Rectangle(offsetXBase, offsetYBase,
+                    DrawIntoRegion(gr, new Rectangle(offsetXBase, offsetYBase,
                     Width, titleHeight), false, TitleAlignment, TitleFont, TitleFont,
                     IsAlarmActive ? AlarmValueTitleForeColor : TitleColor,
                     IsAlarmActive ? AlarmValueTitleBackColor : TitleBackColor, true, Title);
@@ -269,7 +269,7 @@ namespace Almenix.Ce.Controls
 
                     // Order of precedence: ConstantValueToShow, then the linked channel's
                     // ValueStr, then empty when no channel is linked.
-                    DrawIntoRegion(g2, new Rectangle(left, top, width, height), FitTextToControl,
+                    DrawIntoRegion(gr, new Rectangle(left, top, width, height), FitTextToControl,
                     ItemAlignment.MiddleRight, ValueFont, ValueFont,
                     IsAlarmActive ? AlarmValueForeColor : ValueForeColor,
                     IsAlarmActive ? AlarmValueBackColor : ValueBackColor, true,
@@ -289,7 +289,7 @@ namespace Almenix.Ce.Controls
                             var setWidth = Width / 4;
                             var setHeight = Height / 5;
 
-                            DrawIntoRegion(g2, new Rectangle(setLeft, setTop, setWidth, setHeight), false,
+                            DrawIntoRegion(gr, new Rectangle(setLeft, setTop, setWidth, setHeight), false,
                             ItemAlignment.MiddleLeft, UnitFont, UnitFont, SetValueColor,
                             IsAlarmActive ? AlarmValueBackColor : ValueBackColor, true, "SET: " + AlarmSetValue);
 
@@ -300,7 +300,7 @@ namespace Almenix.Ce.Controls
                             var delayWidth = Width / 4;
                             var delayHeight = Height / 5;
 
-                            DrawIntoRegion(g2, new Rectangle(delayLeft, delayTop, delayWidth, delayHeight), false,
+                            DrawIntoRegion(gr, new Rectangle(delayLeft, delayTop, delayWidth, delayHeight), false,
                             ItemAlignment.MiddleLeft, UnitFont, UnitFont, DelayValueColor,
                             IsAlarmActive ? AlarmValueBackColor : ValueBackColor, true,
                             "DLY: " + AlarmDelayValue);
@@ -346,12 +346,12 @@ namespace Almenix.Ce.Controls
 
                                         // Shifted 28 px right to clear the 24x24 icon drawn at
                                         // setLeft in the same box.
-                                        DrawIntoRegion(g2, new Rectangle(setLeft + 28, setTop, setWidth, setHeight), false,
+                                        DrawIntoRegion(gr, new Rectangle(setLeft + 28, setTop, setWidth, setHeight), false,
                                         ItemAlignment.MiddleLeft, UnitFont, UnitFont, SetValueColor,
                                         IsAlarmActive ? AlarmValueBackColor : ValueBackColor, true, strRemaining);
 
                                         if (ssas.RemainingTimeToNextRun.HasValue && (ssas.RemainingTimeToNextRun.Value.TotalSeconds >= 0))
-                                            DrawIntoRegion(g2, new Rectangle(setLeft, setTop, setWidth, setHeight), ItemAlignment.MiddleLeft, Properties.Resources.Alert_01_24x24);
+                                            DrawIntoRegion(gr, new Rectangle(setLeft, setTop, setWidth, setHeight), ItemAlignment.MiddleLeft, Properties.Resources.Alert_01_24x24);
                                         else
                                         {
                                             // Toggled once per paint, so the overdue icon shows on
@@ -359,7 +359,7 @@ namespace Almenix.Ce.Controls
                                             // control is repainted.
                                             blinkOn = !blinkOn;
                                             if(blinkOn)
-                                                DrawIntoRegion(g2, new Rectangle(setLeft, setTop, setWidth, setHeight), ItemAlignment.MiddleLeft, Properties.Resources.Alert_02_24x24);
+                                                DrawIntoRegion(gr, new Rectangle(setLeft, setTop, setWidth, setHeight), ItemAlignment.MiddleLeft, Properties.Resources.Alert_02_24x24);
                                         }
                                     }
                                 }
@@ -371,12 +371,12 @@ namespace Almenix.Ce.Controls
                         }
                     }
 
-                    DrawIntoRegion(g2, new Rectangle(0, 0, offsetXBase, titleHeight), false,
+                    DrawIntoRegion(gr, new Rectangle(0, 0, offsetXBase, titleHeight), false,
                     ItemAlignment.MiddleCenter, AlarmFont, AlarmFont, TitleBackColor,
                     TitleBackColor, true, String.Empty);
 
                     // Drawn after all regions so the border lines sit on top of them.
-                    PrintBorder(g2, BorderStatus, borderPen);
+                    PrintBorder(gr, BorderStatus, borderPen);
 
                     // The finished buffer is copied in one call, so the screen never shows a
                     // half-drawn frame.

@@ -366,7 +366,7 @@ namespace Almenix.Ce.Controls
         private void PaintTics(Graphics gr, int barHeight, int left, int top)
         {
             using (Pen pen = new Pen(this.TickColor))
-            using (Font font1 = new Font("Tahoma", 8, FontStyle.Regular))
+            using (Font font = new Font("Tahoma", 8, FontStyle.Regular))
             {
                 // MajorTicks and MinorTicks must be non-zero, or this integer division throws. For
                 // example, a bar height of 164 with 5 and 5 gives major steps of 32 px and minor
@@ -382,11 +382,11 @@ namespace Almenix.Ce.Controls
                     gr.DrawLine(pen, left - 10, tickPosY, left + 2, tickPosY);
 
                     decimal realRange = (LinkedChannel.Maximum - LinkedChannel.Minimum) ;
-                    decimal realTickSize = (realRange / (decimal)MajorTicks );
+                    decimal realTickSize = (realRange / MajorTicks );
 
-                    String header1 = (LinkedChannel.Minimum + ((decimal)(MajorTicks - i) * realTickSize)).ToString("f" + DecimalPoint);
-                    SizeF tickTextSize = gr.MeasureString(header1, font1);
-                    gr.DrawString(header1, font1, new SolidBrush(TickColor), left - 10 - tickTextSize.Width, tickPosY - 6);
+                    String tickLabel = (LinkedChannel.Minimum + ((MajorTicks - i) * realTickSize)).ToString("f" + DecimalPoint);
+                    SizeF tickTextSize = gr.MeasureString(tickLabel, font);
+                    gr.DrawString(tickLabel, font, new SolidBrush(TickColor), left - 10 - tickTextSize.Width, tickPosY - 6);
 
 
                     // Minor ticks are only drawn between major ticks, never below the bottom one.
