@@ -1022,8 +1022,6 @@ namespace Almenix.Ce.Controls
 
 		void PaintChannelView(Graphics graphics)
 		{
-			var stopWatch = Stopwatch.StartNew();
-
 			// The whole view is drawn into a bitmap the size of the control and copied in one
 			// step. Together with the empty OnPaintBackground, this avoids flicker from a separate
 			// erase.
@@ -1333,8 +1331,6 @@ namespace Almenix.Ce.Controls
 				PrintBorder(backContext, this.BorderStatus, borderPen);
 				graphics.DrawImage(backBuffer, 0, 0);
 			}
-
-			stopWatch.Stop();
 		}
 
 		void PrintBorder(Graphics gr, Padding borderStatus, Pen borderPen)

@@ -70,16 +70,16 @@ namespace Almenix.Ce.Controls
         {
             try
             {
-                if (!(sender is Control txt) || txt.Tag == null)
+                if (!(sender is Control field) || field.Tag == null)
                 {
                     return;
                 }
 
-                txt.SuspendLayout();
+                field.SuspendLayout();
                 // Unhooked while the dialog is open so refocusing the field cannot reopen it.
-                txt.GotFocus -= _focusHandler;
+                field.GotFocus -= _focusHandler;
 
-                var tag = txt.Tag.ToString().Split('#');
+                var tag = field.Tag.ToString().Split('#');
                 if (tag.Length > 0)
                 {
                     var type = tag[0];
@@ -93,22 +93,22 @@ namespace Almenix.Ce.Controls
                     {
                         // Read and written invariantly, so the value round-trips in any culture. Empty
                         // or non-numeric text starts the pad at 0.
-                        decimal.TryParse(txt.Text, NumberStyles.Number, CultureInfo.InvariantCulture, out var value);
+                        decimal.TryParse(field.Text, NumberStyles.Number, CultureInfo.InvariantCulture, out var value);
                         _numericInput.Init(value, tag, constraints);
                         _numericInput.TopMost = true;
                         if (_numericInput.ShowDialog() == DialogResult.OK)
                         {
-                            txt.Text = _numericInput.Value.ToString(CultureInfo.InvariantCulture);
+                            field.Text = _numericInput.Value.ToString(CultureInfo.InvariantCulture);
                         }
                     }
                     else if (type == "AN")
                     {
-                        var value = txt.Text;
+                        var value = field.Text;
                         _customKeyboard.Init(value, tag);
                         _customKeyboard.TopMost = true;
                         if (_customKeyboard.ShowDialog() == DialogResult.OK)
                         {
-                            txt.Text = _customKeyboard.Value;
+                            field.Text = _customKeyboard.Value;
                         }
                     }
 
@@ -120,8 +120,8 @@ namespace Almenix.Ce.Controls
                     }
                 }
 
-                txt.GotFocus += _focusHandler;
-                txt.ResumeLayout();
+                field.GotFocus += _focusHandler;
+                field.ResumeLayout();
             }
             catch (Exception ex)
             {

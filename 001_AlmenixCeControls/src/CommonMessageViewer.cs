@@ -81,12 +81,12 @@ namespace Almenix.Ce.Controls
             })
             {
                 dialog.MakeModal();
-                var x = dialog.ShowDialog();
+                var result = dialog.ShowDialog();
                 // The result is read before the using block disposes of the dialog. The dialog
                 // runs Function when its countdown ends, so this is null when the user closed it
                 // first.
                 functionResult = dialog.FunctionResult;
-                return x;
+                return result;
             }
         }
     }

@@ -16,12 +16,12 @@ namespace Almenix.Ce.Controls
     /// </summary>
     public class DataGridImageColumn : DataGridColumnStyle
     {
-        private Image _addImage = null;
+        private Image _image = null;
 
         public Image Image
         {
-            get { return _addImage; }
-            set { _addImage = value; }
+            get { return _image; }
+            set { _image = value; }
         }
 
 
@@ -31,9 +31,9 @@ namespace Almenix.Ce.Controls
             g.FillRectangle(backBrush, bounds);
 
             // The whole list is cast and copied on every cell paint, and rowNum indexes that copy.
-            var bu = ((IEnumerable<IImageContainer>) ((IEnumerable) source.List).Cast<IImageContainer>()).ToList();
+            var items = source.List.Cast<IImageContainer>().ToList();
 
-            Image img = bu[rowNum].Image;
+            Image img = items[rowNum].Image;
 
             if (img != null)
             {
@@ -72,7 +72,7 @@ namespace Almenix.Ce.Controls
 
         protected override int GetMinimumHeight()
         {
-            return _addImage != null ? _addImage.Height : 0;
+            return _image != null ? _image.Height : 0;
         }
 
         protected override int GetPreferredHeight(Graphics g, object value)
@@ -82,7 +82,7 @@ namespace Almenix.Ce.Controls
 
         protected override Size GetPreferredSize(Graphics g, object value)
         {
-            return _addImage != null ? _addImage.Size : Size.Empty;
+            return _image != null ? _image.Size : Size.Empty;
         }
     }
 }

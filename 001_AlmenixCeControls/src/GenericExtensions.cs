@@ -59,10 +59,9 @@ namespace Almenix.Ce.Controls
             {
                 try
                 {
-                    var control = @this;
                     // Skipping disposed controls avoids invoking on a dead handle; any exception
                     // from Invoke, including one thrown by the action, is swallowed.
-                    if (!control.IsDisposed)
+                    if (!@this.IsDisposed)
                     {
                         @this.Invoke(action, @this);
                     }
@@ -92,8 +91,7 @@ namespace Almenix.Ce.Controls
             {
                 try
                 {
-                    var control = @this;
-                    if (!control.IsDisposed)
+                    if (!@this.IsDisposed)
                     {
                         @this.BeginInvoke(action, @this);
                     }

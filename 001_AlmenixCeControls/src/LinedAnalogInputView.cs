@@ -130,7 +130,7 @@ namespace Almenix.Ce.Controls
 
                 // An empty text box counts as valid and keeps this default of 0.1, the lowest
                 // value in range.
-                var ftc = (decimal)0.1;
+                var ftc = 0.1m;
                 // Parsing uses the invariant culture. A comma, as a comma-decimal culture types
                 // it, is read as the decimal separator too.
                 var isNumber = string.IsNullOrEmpty(textBoxFilterTimeConstant.Text)
@@ -139,7 +139,7 @@ namespace Almenix.Ce.Controls
 
                 // The range check is inclusive: 0.1 and 10 are accepted, while 0.09 and 10.01 are
                 // rejected.
-                if (!isNumber || (ftc < (decimal)0.1) || (ftc > (decimal)10))
+                if (!isNumber || (ftc < 0.1m) || (ftc > 10))
                 {
                     CommonMessageViewer.Show(Store.Error, Store.LinedAnalogInputView_InvalidFtc,
                         MessageViewButtons.OK, MessageViewIcon.Error);

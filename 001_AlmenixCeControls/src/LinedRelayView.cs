@@ -56,8 +56,8 @@ namespace Almenix.Ce.Controls
 
             if (RelayStatusChanged != null)
             {
-                var butMode = (OxButton)sender;
-                Int32 relayIndex = Convert.ToInt32(butMode.Tag);
+                var relayButton = (OxButton)sender;
+                Int32 relayIndex = Convert.ToInt32(relayButton.Tag);
                 RelayStatusChanged.Invoke(this, new RelayStatusEventArgs(relayIndex, RelayStatus.IsBitSet(relayIndex)));
             }
         }

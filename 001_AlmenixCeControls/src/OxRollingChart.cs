@@ -515,7 +515,6 @@ namespace Almenix.Ce.Controls
         /// <param name="e">The <see cref="PaintEventArgs"/> instance containing the event data.</param>
         protected override void OnPaint(PaintEventArgs e)
         {
-            Stopwatch sw = Stopwatch.StartNew();
             // The frame is drawn into an off-screen bitmap and copied in one step. Together with
             // the empty OnPaintBackground override, which stops the background erase, this keeps
             // the chart from flickering on frequent repaints. Width and Height must both be
@@ -530,7 +529,6 @@ namespace Almenix.Ce.Controls
                     e.Graphics.DrawImage(bmp, 0, 0);
                 }
             }
-            sw.Stop();
         }
 
         /// <summary>

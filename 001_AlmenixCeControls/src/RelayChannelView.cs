@@ -240,7 +240,6 @@ namespace Almenix.Ce.Controls
         }
         private void PaintChannelView(Graphics graphics)
         {
-            var timer = Stopwatch.StartNew();
             using (Pen borderPen = new Pen(BorderColor, BorderSize))
             {
                 using (Bitmap buffer = new Bitmap(Width, Height))
@@ -383,7 +382,6 @@ namespace Almenix.Ce.Controls
                     graphics.DrawImage(buffer, 0, 0);
                 }
             }
-            timer.Stop();
         }
 
 

@@ -151,7 +151,6 @@ namespace Almenix.Ce.Controls
 
         private void PaintBar(Graphics graphics)
         {
-            var stopwatch = Stopwatch.StartNew();
             // When no channel is linked, a sample channel is created with a range of 0 to 100 and
             // a value of 50. It is assigned to LinkedChannel, so it stays attached to the control
             // after the first paint.
@@ -356,7 +355,6 @@ namespace Almenix.Ce.Controls
                     graphics.DrawImage(bitmap, 0, 0);
                 }
             }
-            stopwatch.Stop();
         }
 
         /// <summary>

@@ -916,7 +916,6 @@ namespace Almenix.Ce.Controls
 
 		private void PaintChannelView(Graphics graphics)
 		{
-			Stopwatch sw = Stopwatch.StartNew();
 			using (var borderPen = new Pen(BorderColor, BorderSize))
 			{
 				// The view is composed in an off-screen bitmap the size of the control and copied
@@ -961,15 +960,15 @@ namespace Almenix.Ce.Controls
 					// Integer division truncates: Height 95 with Top 20 gives 1900 / 100 = 19. The
 					// same strip height sizes the unit box and the AT and PRG boxes.
 					int alarmHeight = Height * ValueOffsetsPercentage.Top / 100;
-					// Used as the X where the title starts, leaving room for the A1 and A2 boxes
-					// at the left. With Height 100 and Top 20, alarmHeight is 20 and this is 20 *
-					// 2 + 0 * 2 + 2 = 42.
-					int alarmLocationStartY = alarmHeight * 2 + alarmLocationCorrection * 2 + 2;
+					// The X where the title starts, leaving room for the A1 and A2 boxes at the
+					// left. With Height 100 and Top 20, alarmHeight is 20 and this is
+					// 20 * 2 + 0 * 2 + 2 = 42.
+					int titleLeft = alarmHeight * 2 + alarmLocationCorrection * 2 + 2;
 					// The title region starts right of the alarm boxes and appends "(AT)" while
 					// auto-tune is active. It is as wide as the whole control, so the part past
 					// the right edge is clipped by the bitmap.
 					DrawIntoRegion(gBuffer,
-								   new Rectangle(alarmLocationStartY, 0, Width, alarmHeight),
+								   new Rectangle(titleLeft, 0, Width, alarmHeight),
 								   false, TitleAlignment, TitleFont, TitleFont,
 								   TitleColor, TitleBackColor, true,
 								   Title + ((LinkedChannel != null && LinkedChannel.AutoTuneActive) ? "(AT)" : string.Empty));
@@ -986,7 +985,6 @@ namespace Almenix.Ce.Controls
 					int valueHeight = Height * ValueOffsetsPercentage.Height / 100;
 
 					using Font valueFont = new Font(ValueFont.Name, ValueFont.Size, ValueFont.Style);
-					using Font straitFont = new Font(ValueFont.Name, ValueFont.Size, ValueFont.Style);
 
 					Rectangle valueRegion = new Rectangle(valueLeft, valueTop, valueWidth, valueHeight);
 					DrawIntoRegion(gBuffer, valueRegion, FitTextToControl, ItemAlignment.MiddleRight,
@@ -1014,10 +1012,10 @@ namespace Almenix.Ce.Controls
 					int alarmWidth = alarmHeightWithCorrection;
 					int alarmLeft = alarmLocationCorrection;
 					int alarmTop = alarmLocationCorrection;
-					// Fills the area left of the title, from x 0 to alarmLocationStartY, with
+					// Fills the area left of the title, from x 0 to titleLeft, with
 					// TitleBackColor and no text, before the A1 and A2 boxes are drawn over it.
 					DrawIntoRegion(gBuffer,
-								   new Rectangle(0, 0, alarmLocationStartY, alarmHeight), false,
+								   new Rectangle(0, 0, titleLeft, alarmHeight), false,
 								   ItemAlignment.MiddleCenter,
 								   AlarmFont, AlarmFont, TitleBackColor, TitleBackColor, true, string.Empty);
 					// A square box one strip high, red when Alarm1Enabled and light gray
@@ -1056,10 +1054,10 @@ namespace Almenix.Ce.Controls
 					// PROGRAM
 					if (LinkedChannel != null && LinkedChannel.RawCoils != null && LinkedChannel.RawCoils.Length > 9 && LinkedChannel.RawCoils[9])
 					{
-						int t = LinkedChannel.GetTotalStepCount();
-						int c = LinkedChannel.GetCurrentStep();
+						int totalSteps = LinkedChannel.GetTotalStepCount();
+						int currentStep = LinkedChannel.GetCurrentStep();
 						// Shows the current step over the total, so step 3 of 8 gives "PRG [3/8]".
-						string programText = "PRG [" + c + "/" + t + "]";
+						string programText = "PRG [" + currentStep + "/" + totalSteps + "]";
 						int programTextWidth = (int)gBuffer.MeasureString(programText, AlarmFont).Width;
 						alarmLeft = Width - programTextWidth - alarmLocationCorrection;
 						alarmTop = Height - Height * ValueOffsetsPercentage.Top / 100 + 4;
@@ -1077,7 +1075,6 @@ namespace Almenix.Ce.Controls
 					graphics.DrawImage(buffer, 0, 0);
 				}
 			}
-			sw.Stop();
 		}
 
 		private void PrintBorder(Graphics gr, Padding borderStatus, Pen borderPen)

@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
+using Almenix.Common.Logging;
 using Almenix.Opr.Core;
 
 namespace Almenix.Ce.Controls
@@ -52,7 +53,7 @@ namespace Almenix.Ce.Controls
             // Each page holds 10 steps of 3 shorts each: duration or mark, scaled setpoint, and
             // flags. Page 2 starts at 2 * 10 * 3 = 60. This page is read from the working copy, so
             // edits kept there are shown again.
-            short[] pageContent = _stepControlProgram.Skip(_activePage * 10 * 3).Take(10 * 3).ToArray();
+            short[] pageContent = _stepControlProgram.Skip(_activePage * Global.StepControl_PageStepCount * 3).Take(Global.StepControl_PageStepCount * 3).ToArray();
 
             if (pageContent == null || pageContent.Length == 0) return;
 
@@ -73,7 +74,7 @@ namespace Almenix.Ce.Controls
             oxButtonNavigateToPrevious.Enabled = _activePage > 0;
 
             // Get decimal point from device description
-            short decimalPoint = _channel.RegisterList[(byte)2].Value;
+            short decimalPoint = _channel.RegisterList[2].Value;
 
             this.IterateControls(x => {
                 if (x.Name.StartsWith("textBoxDur"))
@@ -114,7 +115,7 @@ namespace Almenix.Ce.Controls
                     // 1.
                     if (x.Name.StartsWith("oxCheckBoxRelay"))
                     {
-                        (x as OxCheckBox).Checked = ((pageContent[GetOffset(x, "oxRadioButtonEnd") * 3 + 2] / 8) % 2 == 1);
+                        (x as OxCheckBox).Checked = ((pageContent[GetOffset(x, "oxCheckBoxRelay") * 3 + 2] / 8) % 2 == 1);
                     }
                 }
             });
@@ -125,8 +126,8 @@ namespace Almenix.Ce.Controls
             // Fields left empty or unreadable stay 0, so a blank duration or setpoint is written as
             // 0, and so is one that does not fit a short. Flag bits other than bit 3 start at 0
             // and are not taken from the loaded program.
-            short[] stepControlProgram = new short[30];
-            short decimalPoint = _channel.RegisterList[(byte)2].Value;
+            short[] stepControlProgram = new short[Global.StepControl_PageStepCount * 3];
+            short decimalPoint = _channel.RegisterList[2].Value;
 
             this.IterateControls(x => {
                 if (x.Name.StartsWith("textBoxDur") && !string.IsNullOrEmpty(x.Text))
@@ -188,7 +189,7 @@ namespace Almenix.Ce.Controls
 
             // The page is written back at the active page's offset, replacing those 30 shorts in
             // the working copy.
-            Array.Copy(stepControlProgram, 0, _stepControlProgram, _activePage * 10 * 3, stepControlProgram.Length);
+            Array.Copy(stepControlProgram, 0, _stepControlProgram, _activePage * Global.StepControl_PageStepCount * 3, stepControlProgram.Length);
 
             // The last short of the whole program is always forced to -3, whatever the edits are.
             _stepControlProgram[_stepControlProgram.Length - 1] = -3;
@@ -240,7 +241,7 @@ namespace Almenix.Ce.Controls
         private void NavigateButton_Clicked(object sender, EventArgs e)
         {
             // This must match pagesCount in LoadStepControlProgram.
-            int pRepeat = 5;
+            int pagesCount = 5;
 
             int previousActivePage = _activePage;
             // The page is read before _activePage changes, so the edits are saved to the page
@@ -249,7 +250,7 @@ namespace Almenix.Ce.Controls
 
             if ((string)((OxButton)sender).Tag == "1")
             {
-                if (_activePage < pRepeat - 1)
+                if (_activePage < pagesCount - 1)
                 {
                     _activePage++;
                 }
@@ -263,16 +264,16 @@ namespace Almenix.Ce.Controls
             }
             else if ((string)((OxButton)sender).Tag == "2")
             {
-                _activePage = (pRepeat - 1);
+                _activePage = (pagesCount - 1);
             }
             else if ((string)((OxButton)sender).Tag == "-2")
             {
                 _activePage = 0;
             }
 
-            Array.Copy(programPage, 0, _stepControlProgram, previousActivePage * 10 * 3, programPage.Length);
+            Array.Copy(programPage, 0, _stepControlProgram, previousActivePage * Global.StepControl_PageStepCount * 3, programPage.Length);
 
-            short[] pageContent = _stepControlProgram.Skip(_activePage * 10 * 3).Take(10 * 3).ToArray();
+            short[] pageContent = _stepControlProgram.Skip(_activePage * Global.StepControl_PageStepCount * 3).Take(Global.StepControl_PageStepCount * 3).ToArray();
 
             if (pageContent == null || pageContent.Length == 0) return;
 

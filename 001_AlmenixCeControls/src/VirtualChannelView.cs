@@ -103,8 +103,6 @@ namespace Almenix.Ce.Controls
 
         private void PaintChannelView(Graphics graphics)
         {
-            Stopwatch sw = Stopwatch.StartNew();
-
             // to prevent flickering out bitmap and draw into it
             using (var borderPen = new Pen(BorderColor, BorderSize))
             using (var bmp = new Bitmap(Width, Height))
@@ -182,7 +180,6 @@ namespace Almenix.Ce.Controls
                 PrintBorder(gr, BorderStatus, borderPen);
                 graphics.DrawImage(bmp, 0, 0);
             }
-            sw.Stop();
         }
 
         private void PrintBorder(Graphics gr, Padding borderStatus, Pen borderPen)
