@@ -1064,15 +1064,15 @@ namespace Almenix.Ce.Controls
 				// This is the title strip height, a percentage of Height taken from
 				// ValueOffsetsPercentage.Top. Example: Height 100 and Top 20 give 20 px, which
 				// also sets the size of the alarm lamps and the AT marker.
-				int alarmAndMenoryHeightBorderSize = this.Height * ValueOffsetsPercentage.Top / 100;
+				int titleStripHeight = this.Height * ValueOffsetsPercentage.Top / 100;
 				// This is the width of the alarm lamp block: two strip heights plus two lamp
 				// borders plus 2 px. Example: a 20 px strip gives 20*2 + 4*2 + 2 = 50, and the
 				// title starts at that x.
-				int alarmAndMemoryIndicatorsHeight = (alarmAndMenoryHeightBorderSize * 2) + (alarmBorderSize * 2) + 2;
+				int alarmAndMemoryIndicatorsWidth = (titleStripHeight * 2) + (alarmBorderSize * 2) + 2;
 				int titleTop = 0;
-				int titleLeft = this.Width;
+				int titleWidth = this.Width;
 
-				DrawIntoRegion(backContext, new Rectangle(alarmAndMemoryIndicatorsHeight, titleTop, titleLeft, alarmAndMenoryHeightBorderSize), false, this.TitleAlignment, this.TitleFont, this.TitleFont, this.TitleColor, this.TitleBackColor, true, this.Title + ((this.LinkedChannel != null && this.LinkedChannel.AutoTuneActive) ? "(AT)" : String.Empty));
+				DrawIntoRegion(backContext, new Rectangle(alarmAndMemoryIndicatorsWidth, titleTop, titleWidth, titleStripHeight), false, this.TitleAlignment, this.TitleFont, this.TitleFont, this.TitleColor, this.TitleBackColor, true, this.Title + ((this.LinkedChannel != null && this.LinkedChannel.AutoTuneActive) ? "(AT)" : String.Empty));
 				// next values take up 40% of the channel view
 
 				var analogChannelSettings = this.LinkedChannel != null ? this.LinkedChannel.ChannelSettings as ChannelSettingsForAnalogInput : new ChannelSettingsForAnalogInput();
@@ -1083,7 +1083,7 @@ namespace Almenix.Ce.Controls
 				// Zero puts the live value in the upper half and the totalizer in the lower half;
 				// any other position swaps them. Without a totalizer the position is forced to 0,
 				// so the value always takes the upper rectangle.
-				int oneThirdChannelViewPosition = hasTotalizer && analogChannelSettings != null ? (int)analogChannelSettings.TotalizerSettings.Position : 0;
+				int totalizerPosition = hasTotalizer && analogChannelSettings != null ? (int)analogChannelSettings.TotalizerSettings.Position : 0;
 
 				var valueX = (this.Width * this.ValueOffsetsPercentage.Left) / 100;
 				var valueY = (this.Height * this.ValueOffsetsPercentage.Top) / 100;
@@ -1115,11 +1115,11 @@ namespace Almenix.Ce.Controls
 				Rectangle valueRect2 = new Rectangle(valueX2, valueY2, valueWidth2, valueHeight2);
 				DrawIntoRegion(
 						gr: backContext,
-						destinationRegion: oneThirdChannelViewPosition == 0 ? valueRect : valueRect2,
+						destinationRegion: totalizerPosition == 0 ? valueRect : valueRect2,
 						fitTextToControl: this.FitTextToControl,
 						textAlignment: ItemAlignment.MiddleRight,
-						font: oneThirdChannelViewPosition == 0 ? largerHalfFont : smallerHalfFont,
-						unselectedFont: oneThirdChannelViewPosition == 0 ? largerHalfFont : smallerHalfFont,
+						font: totalizerPosition == 0 ? largerHalfFont : smallerHalfFont,
+						unselectedFont: totalizerPosition == 0 ? largerHalfFont : smallerHalfFont,
 						textFlagUnselectedColor: ValueForeColor,
 						textFlagBackColor: this.ValueBackColor,
 						selected: true,
@@ -1129,11 +1129,11 @@ namespace Almenix.Ce.Controls
 				if (hasTotalizer) {
 					DrawIntoRegion(
 							gr: backContext,
-							destinationRegion: oneThirdChannelViewPosition == 0 ? valueRect2 : valueRect,
+							destinationRegion: totalizerPosition == 0 ? valueRect2 : valueRect,
 							fitTextToControl: true,
 							textAlignment: ItemAlignment.MiddleRight,
-							font: oneThirdChannelViewPosition == 0 ? smallerHalfFont : largerHalfFont,
-							unselectedFont: oneThirdChannelViewPosition == 0 ? smallerHalfFont : largerHalfFont,
+							font: totalizerPosition == 0 ? smallerHalfFont : largerHalfFont,
+							unselectedFont: totalizerPosition == 0 ? smallerHalfFont : largerHalfFont,
 							textFlagUnselectedColor: this.TotalizerForeColor,
 							textFlagBackColor: this.ValueBackColor,
 							selected: true,
@@ -1167,7 +1167,7 @@ namespace Almenix.Ce.Controls
 				// upper row's unit is drawn first and gets the "·" separator. When the totalizer
 				// unit is empty, no unit at all is drawn, not even the channel unit.
 				if (hasTotalizer) {
-					if (oneThirdChannelViewPosition == 0) {
+					if (totalizerPosition == 0) {
 						if (!String.IsNullOrEmpty(analogChannelSettings.TotalizerSettings.TotalizerUnit)) {
 							DrawIntoRegion(
 									gr: backContext,
@@ -1247,8 +1247,8 @@ namespace Almenix.Ce.Controls
 				// Each lamp is square, with its side equal to the strip height minus a 4 px border
 				// on both sides. Example: a 20 px strip gives 12 px lamps. A strip under 8 px
 				// makes this negative.
-				int heightBorderSize = alarmAndMenoryHeightBorderSize - alarmBorderSize * 2;
-				int heightSize = alarmAndMenoryHeightBorderSize - alarmBorderSize * 2;
+				int heightBorderSize = titleStripHeight - alarmBorderSize * 2;
+				int heightSize = titleStripHeight - alarmBorderSize * 2;
 
 				int alarm1X = alarmBorderSize;
 				int alarm1Y = borderSize;
@@ -1257,7 +1257,7 @@ namespace Almenix.Ce.Controls
 
 				DrawIntoRegion(
 						gr: backContext,
-						destinationRegion: new Rectangle(0, 0, alarmAndMemoryIndicatorsHeight, alarmAndMenoryHeightBorderSize),
+						destinationRegion: new Rectangle(0, 0, alarmAndMemoryIndicatorsWidth, titleStripHeight),
 						fitTextToControl: false,
 						textAlignment: ItemAlignment.MiddleCenter,
 						font: this.AlarmFont,

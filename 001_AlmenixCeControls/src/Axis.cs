@@ -18,7 +18,7 @@ namespace Almenix.Ce.Controls
         internal DrawableSettings _majTickSettings;
         internal DrawableSettings _minTickSettings;
         internal DrawableSettings _axLineSettings;
-        internal TextSettings _LabelSettings;
+        internal TextSettings _labelSettings;
         internal int _majorTicks;
         internal int _minorTicks;
 
@@ -29,7 +29,7 @@ namespace Almenix.Ce.Controls
         internal Rectangle _region;
         internal bool _vertical;
 
-        internal bool _LeftToRight;
+        internal bool _leftToRight;
 
         /// <summary>
         /// Visible and LeftToRight start false, so a new axis draws nothing until Visible is set,
@@ -93,8 +93,8 @@ namespace Almenix.Ce.Controls
 
         public TextSettings LabelSettings
         {
-            get { return this._LabelSettings; }
-            set { this._LabelSettings = value; }
+            get { return this._labelSettings; }
+            set { this._labelSettings = value; }
         }
 
         public int MajorTicks
@@ -148,8 +148,8 @@ namespace Almenix.Ce.Controls
 
         public bool LeftToRight
         {
-            get { return this._LeftToRight; }
-            set { this._LeftToRight = value; }
+            get { return this._leftToRight; }
+            set { this._leftToRight = value; }
         }
 
         private void DrawMinorGrid(Graphics gr)
@@ -166,7 +166,7 @@ namespace Almenix.Ce.Controls
             float tickPos = (this.Vertical ? this.Region.Height : this.Region.Width) / this.MinorTicks;
 
             // create pen
-            using (Pen p = new Pen(this.MinorGridSettings.LineColor, this.MinorGridSettings.LineStrength))
+            using (Pen gridPen = new Pen(this.MinorGridSettings.LineColor, this.MinorGridSettings.LineStrength))
             // Create pen.
             using (Pen tickPen = new Pen(this.MinorTickSettings.LineColor, this.MinorTickSettings.LineStrength))
             {
@@ -182,7 +182,7 @@ namespace Almenix.Ce.Controls
                             // positions. The line runs from Height above the axis to the tick
                             // Offset below it.
                             if (i > 0 && i < this.MinorTicks)
-                                gr.DrawLine(p, (int)(this.Region.Left + i * tickPos), this.Region.Top - this.Region.Height, (int)(this.Region.Left + i * tickPos), this.Region.Top + this.MinorTickSettings.Offset);
+                                gr.DrawLine(gridPen, (int)(this.Region.Left + i * tickPos), this.Region.Top - this.Region.Height, (int)(this.Region.Left + i * tickPos), this.Region.Top + this.MinorTickSettings.Offset);
                         }
 
                         if (this.MinorTickSettings.Enabled)
@@ -198,7 +198,7 @@ namespace Almenix.Ce.Controls
                             // Runs from the tick Offset left of the axis to the far edge of the
                             // region.
                             if (i > 0 && i < this.MinorTicks)
-                                gr.DrawLine(p, this.Region.Left - this.MinorTickSettings.Offset, (int)(this.Region.Top + i * tickPos), this.Region.Left + this.Region.Width, (int)(this.Region.Top + i * tickPos));
+                                gr.DrawLine(gridPen, this.Region.Left - this.MinorTickSettings.Offset, (int)(this.Region.Top + i * tickPos), this.Region.Left + this.Region.Width, (int)(this.Region.Top + i * tickPos));
                         }
 
                         if (this.MinorTickSettings.Enabled)
@@ -218,7 +218,7 @@ namespace Almenix.Ce.Controls
         {
             float tickPos = (this.Vertical ? this.Region.Height : this.Region.Width) / this.MajorTicks;
             // create pen
-            using (Pen p = new Pen(this.MajorGridSettings.LineColor, this.MajorGridSettings.LineStrength))
+            using (Pen gridPen = new Pen(this.MajorGridSettings.LineColor, this.MajorGridSettings.LineStrength))
             {
                 // Draw grid seperators
                 for (int i = 0; i <= this.MajorTicks; i++)
@@ -228,22 +228,22 @@ namespace Almenix.Ce.Controls
                         if (this.MajorGridSettings.Enabled)
                         {
                             if (i > 0 && i < this.MajorTicks)
-                                gr.DrawLine(p, (int)(this.Region.Left + i * tickPos), this.Region.Top - this.Region.Height, (int)(this.Region.Left + i * tickPos), this.Region.Top + this.MajorTickSettings.Offset);
+                                gr.DrawLine(gridPen, (int)(this.Region.Left + i * tickPos), this.Region.Top - this.Region.Height, (int)(this.Region.Left + i * tickPos), this.Region.Top + this.MajorTickSettings.Offset);
                         }
 
                         if (this.MajorTickSettings.Enabled)
-                            gr.DrawLine(p, (int)(this.Region.Left + i * tickPos), this.Region.Top - this.MajorTickSettings.Offset, (int)(this.Region.Left + i * tickPos), this.Region.Top + this.MajorTickSettings.Offset);
+                            gr.DrawLine(gridPen, (int)(this.Region.Left + i * tickPos), this.Region.Top - this.MajorTickSettings.Offset, (int)(this.Region.Left + i * tickPos), this.Region.Top + this.MajorTickSettings.Offset);
                     }
                     else
                     {
                         if (this.MajorGridSettings.Enabled)
                         {
                             if (i > 0 && i < this.MajorTicks)
-                                gr.DrawLine(p, this.Region.Left - this.MajorTickSettings.Offset, (int)(this.Region.Top + i * tickPos), this.Region.Left + this.Region.Width, (int)(this.Region.Top + i * tickPos));
+                                gr.DrawLine(gridPen, this.Region.Left - this.MajorTickSettings.Offset, (int)(this.Region.Top + i * tickPos), this.Region.Left + this.Region.Width, (int)(this.Region.Top + i * tickPos));
                         }
 
                         if (this.MajorTickSettings.Enabled)
-                            gr.DrawLine(p, this.Region.Left - this.MajorTickSettings.Offset, (int)(this.Region.Top + i * tickPos), this.Region.Left + this.MajorTickSettings.Offset, (int)(this.Region.Top + i * tickPos));
+                            gr.DrawLine(gridPen, this.Region.Left - this.MajorTickSettings.Offset, (int)(this.Region.Top + i * tickPos), this.Region.Left + this.MajorTickSettings.Offset, (int)(this.Region.Top + i * tickPos));
                     }
                 }
             }
@@ -264,16 +264,16 @@ namespace Almenix.Ce.Controls
             // ticks. MajorTicks must not be zero.
             float tickPos = (this.Vertical ? this.Region.Height : this.Region.Width) / this.MajorTicks;
 
-            double _start = this.Minimum;
-            double _end = this.Maximum;
+            double start = this.Minimum;
+            double end = this.Maximum;
             // Value per major step: Minimum 0, Maximum 100 and 5 major ticks give 20.
             float tickSize = (float)((Maximum - Minimum) / MajorTicks * 1.0);
             // Diapasonas
             double range = this.Maximum - this.Minimum;
-            double minorTicksDelta = range / this.MajorTicks;
+            double majorTickDelta = range / this.MajorTicks;
 
             // create pen
-            using (Pen p = new Pen(this.AxisLineSettings.LineColor, this.AxisLineSettings.LineStrength))
+            using (Pen axisPen = new Pen(this.AxisLineSettings.LineColor, this.AxisLineSettings.LineStrength))
             // create string drawing font.
             using (Font drawFont = new Font("Arial", 7.5f, FontStyle.Regular))
             using (SolidBrush valueBrush = new SolidBrush(this.LabelSettings.Color))
@@ -299,20 +299,20 @@ namespace Almenix.Ce.Controls
                         {
                             // Counts up from Minimum, so the first label shows Minimum and the
                             // last shows Maximum, as Series plots them.
-                            DateTime d1 = DateTime.FromOADate(_start + i * minorTicksDelta);
+                            DateTime date = DateTime.FromOADate(start + i * majorTickDelta);
                             // The line break puts the date above the time. The text starts 20
                             // pixels left of the tick and Offset1 below the axis.
-                            string s = d1.ToString("dd.MM.yy\r\nHH:mm:ss");
-                            gr.DrawString(s, drawFont, valueBrush, (int)(this.Region.Left + i * tickPos) - 20, this.Region.Top + this.LabelSettings.Offset1);
+                            string label = date.ToString("dd.MM.yy\r\nHH:mm:ss");
+                            gr.DrawString(label, drawFont, valueBrush, (int)(this.Region.Left + i * tickPos) - 20, this.Region.Top + this.LabelSettings.Offset1);
                         }
                         else
                         {
                             // Counts back from Maximum, so the last label shows Maximum and the
                             // first shows Minimum. With dates spanning one day and 5 major ticks,
                             // each step is 0.2 day, or 4 h 48 min.
-                            DateTime d1 = DateTime.FromOADate(_end - (this.MajorTicks - i) * minorTicksDelta);
-                            string s = d1.ToString("dd.MM.yy\r\nHH:mm:ss");
-                            gr.DrawString(s, drawFont, valueBrush, (int)(this.Region.Left + i * tickPos) - 20, this.Region.Top + this.LabelSettings.Offset1);
+                            DateTime date = DateTime.FromOADate(end - (this.MajorTicks - i) * majorTickDelta);
+                            string label = date.ToString("dd.MM.yy\r\nHH:mm:ss");
+                            gr.DrawString(label, drawFont, valueBrush, (int)(this.Region.Left + i * tickPos) - 20, this.Region.Top + this.LabelSettings.Offset1);
                         }
                     }
                     else
@@ -320,7 +320,7 @@ namespace Almenix.Ce.Controls
                         if (this.DataType == typeof(double))
                         {
                             // The top label shows Maximum and the bottom one Minimum.
-                            double value = _start + (this.MajorTicks - i) * tickSize;
+                            double value = start + (this.MajorTicks - i) * tickSize;
                             // The digits kept follow the magnitude: 0.0345 has a log10 near -1.46,
                             // floor -2, so it keeps 2 decimals and shows 0.03.
                             int decimals = (int)Math.Abs(System.Math.Floor(System.Math.Log10(System.Math.Abs(value))));
@@ -335,8 +335,8 @@ namespace Almenix.Ce.Controls
                         }
                         else if (this.DataType == typeof(DateTime))
                         {
-                            string s = DateTime.FromOADate(_start + (this.MajorTicks - i) * tickSize).ToString("dd.MM.yy\r\nHH:mm:ss");
-                            gr.DrawString(s, drawFont, valueBrush, this.Region.Left + this.LabelSettings.Offset1, this.Region.Top + i * tickPos - this.MajorTickSettings.Offset);
+                            string label = DateTime.FromOADate(start + (this.MajorTicks - i) * tickSize).ToString("dd.MM.yy\r\nHH:mm:ss");
+                            gr.DrawString(label, drawFont, valueBrush, this.Region.Left + this.LabelSettings.Offset1, this.Region.Top + i * tickPos - this.MajorTickSettings.Offset);
                         }
                     }
                 }
@@ -346,11 +346,11 @@ namespace Almenix.Ce.Controls
                 {
                     if (!this.Vertical)
                     {
-                        gr.DrawLine(p, this.Region.Left, this.Region.Top, this.Region.Right, this.Region.Top);
+                        gr.DrawLine(axisPen, this.Region.Left, this.Region.Top, this.Region.Right, this.Region.Top);
                     }
                     else
                     {
-                        gr.DrawLine(p, this.Region.Left, this.Region.Top, this.Region.Left, this.Region.Bottom);
+                        gr.DrawLine(axisPen, this.Region.Left, this.Region.Top, this.Region.Left, this.Region.Bottom);
                     }
                 }
             }

@@ -517,16 +517,16 @@ namespace Almenix.Ce.Controls
             }
 
             // Both brushes are disposed after this single draw.
-            using (SolidBrush fcolor = new SolidBrush(textForeColor))
-            using (SolidBrush bcolor = new SolidBrush(textBackColor))
+            using (SolidBrush foreBrush = new SolidBrush(textForeColor))
+            using (SolidBrush backBrush = new SolidBrush(textBackColor))
             {
                 // The whole region is filled before drawing, so with fillBackground the text sits
                 // on a cleared rectangle.
                 if (fillBackground)
                 {
-                    gr.FillRectangle(bcolor, region.Left, region.Top, region.Width, region.Height);
+                    gr.FillRectangle(backBrush, region.Left, region.Top, region.Width, region.Height);
                 }
-                gr.DrawString(text, textFont, fcolor, x, y);
+                gr.DrawString(text, textFont, foreBrush, x, y);
             }
         }
 

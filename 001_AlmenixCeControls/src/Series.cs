@@ -120,14 +120,14 @@ namespace Almenix.Ce.Controls
             double min = this._x1Axis.Minimum * OxRollingChart.ScaleFactor;
             double max = this._x1Axis.Maximum * OxRollingChart.ScaleFactor;
 
-            double x_diff = max - min;
+            double xDiff = max - min;
 
-            double _y_min = this._y1Axis.Minimum * OxRollingChart.ScaleFactor;
-            double _y_max = this._y1Axis.Maximum * OxRollingChart.ScaleFactor;
-            double y_diff = _y_max - _y_min;
+            double yMin = this._y1Axis.Minimum * OxRollingChart.ScaleFactor;
+            double yMax = this._y1Axis.Maximum * OxRollingChart.ScaleFactor;
+            double yDiff = yMax - yMin;
 
             using (Pen blackPen = new Pen(Color.Black, 1f))
-            using (Pen p = new Pen(this.LineColor, 2.0f))
+            using (Pen linePen = new Pen(this.LineColor, 2.0f))
             using (Brush grayBrush = new SolidBrush(Color.DarkGray))
             using (Brush blackBrush = new SolidBrush(Color.Black))
             using (Brush lightBrush = new SolidBrush(Color.Gainsboro))
@@ -138,23 +138,23 @@ namespace Almenix.Ce.Controls
             {
                 // Drops points older than the x axis Minimum and points with an X of zero, then
                 // sorts by time so gaps split the line in time order.
-                List<PointL> _points = this.Points.Where(x => x.X >= this._x1Axis.Minimum * OxRollingChart.ScaleFactor && x.X != 0).OrderBy(x => x.X).ToList();
+                List<PointL> points = this.Points.Where(x => x.X >= this._x1Axis.Minimum * OxRollingChart.ScaleFactor && x.X != 0).OrderBy(x => x.X).ToList();
 
                 // The legend column is 100 pixels wide, 5 pixels right of the plot, and starts at
                 // y 10. Each series gets a 46-pixel box 50 pixels below the previous one, with a
                 // 16-pixel title band: Index 1 starts at y 60.
-                Rectangle _plotterArea = new Rectangle(region.Left + region.Width + 5, 10, 100, region.Height);
-                graphics.Clip = new Region(_plotterArea);
+                Rectangle legendArea = new Rectangle(region.Left + region.Width + 5, 10, 100, region.Height);
+                graphics.Clip = new Region(legendArea);
 
 
                 graphics.FillRectangle(chartBrush, region.Left + region.Width + 5, 10 + this.Index * 50, 100, 46);
                 graphics.FillRectangle(lightBrush, region.Left + region.Width + 5, 10 + this.Index * 50, 100, 16);
                 graphics.DrawString(this.ChannelName, titleFont, blackBrush, region.Left + region.Width + 5 + 5, 11 + this.Index * 50);
 
-                SizeF r = graphics.MeasureString(this.LinkedChannel.Unit, titleFont);
-                graphics.DrawString(this.ChannelUnit, unitFont, blackBrush, (int)(region.Left + region.Width + 5 + 100 - r.Width - 5), 11 + this.Index * 50);
-                SizeF rr = graphics.MeasureString(this.LinkedChannel.ValueStr, drawFont);
-                graphics.DrawString(this.LinkedChannel.ValueStr, drawFont, grayBrush, (int)(region.Left + region.Width + 5 - 5 + 100 - rr.Width), 30 + this.Index * 50);
+                SizeF unitSize = graphics.MeasureString(this.LinkedChannel.Unit, titleFont);
+                graphics.DrawString(this.ChannelUnit, unitFont, blackBrush, (int)(region.Left + region.Width + 5 + 100 - unitSize.Width - 5), 11 + this.Index * 50);
+                SizeF valueSize = graphics.MeasureString(this.LinkedChannel.ValueStr, drawFont);
+                graphics.DrawString(this.LinkedChannel.ValueStr, drawFont, grayBrush, (int)(region.Left + region.Width + 5 - 5 + 100 - valueSize.Width), 30 + this.Index * 50);
 
                 graphics.DrawRectangle(blackPen, region.Left + region.Width + 5, 10 + this.Index * 50, 100, 46);
 
@@ -167,18 +167,18 @@ namespace Almenix.Ce.Controls
 
                 graphics.Clip = new Region(new Rectangle(xRecStart, yRecStart, xRecEnd, yRecEnd));
 
-                List<List<Point>> _lines = new List<List<Point>>();
+                List<List<Point>> lines = new List<List<Point>>();
                 List<Point> drawPoints = new List<Point>();
 
                 // Every reading is plotted as it comes. A gap marker ends the current run.
-                foreach (PointL p1 in _points)
+                foreach (PointL point in points)
                 {
-                    if (p1 == PointL.Empty || p1.IsSetToEmpty)
+                    if (point == PointL.Empty || point.IsSetToEmpty)
                     {
                         // DrawLines needs at least two points, so shorter runs are dropped.
                         if (drawPoints.Count > 1)
                         {
-                            _lines.Add(drawPoints);
+                            lines.Add(drawPoints);
                         }
                         drawPoints = new List<Point>();
                         continue;
@@ -187,22 +187,22 @@ namespace Almenix.Ce.Controls
                     Point current = new Point();
                     // Linear map: with min 0, a span of 1000 scaled units and a 500-pixel width,
                     // an X of 250 lands 125 pixels right of the left edge.
-                    current.X = (int)(xRecStart + (xRecEnd * ((p1.X - min) / x_diff)));
+                    current.X = (int)(xRecStart + (xRecEnd * ((point.X - min) / xDiff)));
                     // Screen y grows downward, so the value's share of the height is subtracted
                     // from the bottom edge, region.Top. A mid-range value lands Height/2 above it.
-                    current.Y = (int)((yRecStart + yRecEnd) - ((yRecEnd * (p1.Y - _y_min) / y_diff)));
+                    current.Y = (int)((yRecStart + yRecEnd) - ((yRecEnd * (point.Y - yMin) / yDiff)));
 
                     drawPoints.Add(current);
                 }
 
                 if (drawPoints.Count > 1)
                 {
-                    _lines.Add(drawPoints);
+                    lines.Add(drawPoints);
                 }
 
-                foreach (List<Point> pp in _lines)
+                foreach (List<Point> line in lines)
                 {
-                    graphics.DrawLines(p, pp.ToArray());
+                    graphics.DrawLines(linePen, line.ToArray());
                 }
             }
         }
