@@ -39,10 +39,10 @@ namespace Almenix.Ce.Controls
         private MessageViewButtons _messageViewButtons = MessageViewButtons.None;
         private MessageViewIcon _messageViewIcon = MessageViewIcon.None;
         private IContainer components = null;
-        private bool IsEnableTimeout;
-        private Action TimeoutCallback;
-        private Func<object> TimeoutFunction;
-        private object TimeoutFunctionResult;
+        private bool _enableTimeout;
+        private Action _timeoutCallback;
+        private Func<object> _timeoutFunction;
+        private object _timeoutFunctionResult;
         private int _timeoutValue;
         private int _minimumShowTime;
         private List<DialogMessage> _messages;
@@ -64,26 +64,26 @@ namespace Almenix.Ce.Controls
 
         public bool EnableTimeout
         {
-            get { return IsEnableTimeout; }
-            set { IsEnableTimeout = value; }
+            get { return _enableTimeout; }
+            set { _enableTimeout = value; }
         }
 
         public Action Action
         {
-            get { return TimeoutCallback; }
-            set { TimeoutCallback = value; }
+            get { return _timeoutCallback; }
+            set { _timeoutCallback = value; }
         }
 
         public Func<object> Function
         {
-            get { return TimeoutFunction; }
-            set { TimeoutFunction = value; }
+            get { return _timeoutFunction; }
+            set { _timeoutFunction = value; }
         }
 
         public object FunctionResult
         {
-            get { return TimeoutFunctionResult; }
-            set { TimeoutFunctionResult = value; }
+            get { return _timeoutFunctionResult; }
+            set { _timeoutFunctionResult = value; }
         }
 
         public int TimeoutValue

@@ -196,34 +196,32 @@ namespace Almenix.Ce.Controls
                     int valueH = (int)((Height * ValueOffsetsPercentage.Height) / 100 * 0.5);
 
                     // The PV row is drawn at 70% of ValueFont and the Set1 row at 50%.
-                    using Font pvFontSet = new Font(ValueFont.Name, ValueFont.Size * 0.7f, ValueFont.Style);
-                    using Font totalizerFont = new Font(ValueFont.Name, ValueFont.Size * 0.5f, ValueFont.Style);
+                    using Font pvFont = new Font(ValueFont.Name, ValueFont.Size * 0.7f, ValueFont.Style);
+                    using Font set1Font = new Font(ValueFont.Name, ValueFont.Size * 0.5f, ValueFont.Style);
 
-                    Rectangle pvRectTop = new Rectangle(valueX, valueY, valueW, valueH);
-                    DrawIntoRegion(gr, pvRectTop, this.FitTextToControl, ItemAlignment.MiddleRight, pvFontSet, pvFontSet, ValueForeColor, ValueBackColor, true, LinkedChannel == null ? "ERR" : LinkedChannel.ValueStr);
+                    Rectangle pvRect = new Rectangle(valueX, valueY, valueW, valueH);
+                    DrawIntoRegion(gr, pvRect, this.FitTextToControl, ItemAlignment.MiddleRight, pvFont, pvFont, ValueForeColor, ValueBackColor, true, LinkedChannel == null ? "ERR" : LinkedChannel.ValueStr);
 
-                    int totalizerX = valueX;
+                    int set1X = valueX;
                     // The Set1 row starts directly below the PV row and has the same height.
-                    int totalizerY = ((Height * ValueOffsetsPercentage.Top) / 100) + (int)((Height * ValueOffsetsPercentage.Height) / 100 * 0.5);
-                    int totalizerW = valueW;
-                    int totalizerH = (int)((Height * ValueOffsetsPercentage.Height) / 100 * 0.5);
+                    int set1Y = ((Height * ValueOffsetsPercentage.Top) / 100) + (int)((Height * ValueOffsetsPercentage.Height) / 100 * 0.5);
+                    int set1W = valueW;
+                    int set1H = (int)((Height * ValueOffsetsPercentage.Height) / 100 * 0.5);
 
-                    Rectangle pvRectBottom = new Rectangle(totalizerX, totalizerY, totalizerW, totalizerH);
+                    Rectangle set1Rect = new Rectangle(set1X, set1Y, set1W, set1H);
                     // The Set1 row always fits its text, whatever FitTextToControl says.
-                    DrawIntoRegion(gr, pvRectBottom, true, ItemAlignment.MiddleRight, totalizerFont, totalizerFont, TotalizerForeColor, ValueBackColor, true, LinkedChannel != null ? LinkedChannel.GetRegValueStr(RegisterNames.Set1) : string.Empty);
+                    DrawIntoRegion(gr, set1Rect, true, ItemAlignment.MiddleRight, set1Font, set1Font, TotalizerForeColor, ValueBackColor, true, LinkedChannel != null ? LinkedChannel.GetRegValueStr(RegisterNames.Set1) : string.Empty);
 
                     int unitW = (int)gr.MeasureString(ChannelUnit, UnitFont).Width;
 
                     // The unit is right-aligned 10 px from the right edge. Its rectangle takes the
-                    // measured text width (unitH) as its width.
+                    // measured text width as its width.
                     int unitX = Width - unitW - 10;
                     int unitY = 3;
-                    int unitH = unitW;
                     // This is the title band height less 3 px above and 3 px below. Height 100
                     // with Top 20 gives 14 px, and a band under 6 px gives a negative height.
-                    int unitW2 = ((Height * ValueOffsetsPercentage.Top) / 100) - 6;
-                    string unitStr = ChannelUnit;
-                    DrawIntoRegion(gr, new Rectangle(unitX, unitY, unitH, unitW2), false, ItemAlignment.MiddleRight, UnitFont, UnitFont, TitleColor, TitleBackColor, true, unitStr);
+                    int unitH = ((Height * ValueOffsetsPercentage.Top) / 100) - 6;
+                    DrawIntoRegion(gr, new Rectangle(unitX, unitY, unitW, unitH), false, ItemAlignment.MiddleRight, UnitFont, UnitFont, TitleColor, TitleBackColor, true, ChannelUnit);
 
                     PrintBorder(gr, this.BorderStatus, borderPen);
 

@@ -313,24 +313,24 @@ namespace Almenix.Ce.Controls
                             {
                                 // Picks the alarm with the latest Start. When Start values are
                                 // equal, the later list entry wins.
-                                var ssas = ((ChannelSettingsForAlarmOutput)LinkedChannel.ChannelSettings).Alarms.AlarmList.Aggregate((x, y) => (x.ScheduledAlarmSettings.Start > y.ScheduledAlarmSettings.Start) ? x : y);
+                                var latestAlarm = ((ChannelSettingsForAlarmOutput)LinkedChannel.ChannelSettings).Alarms.AlarmList.Aggregate((x, y) => (x.ScheduledAlarmSettings.Start > y.ScheduledAlarmSettings.Start) ? x : y);
 
-                                if(ssas != null)
+                                if(latestAlarm != null)
                                 {
                                     string strRemaining = string.Empty;
                                     
-                                    if (ssas.RemainingTimeToNextRun.HasValue)
+                                    if (latestAlarm.RemainingTimeToNextRun.HasValue)
                                     {
                                         // A negative span means the run time has passed. It is
                                         // negated so the countdown shows time overdue as a
                                         // positive span.
-                                        if (ssas.RemainingTimeToNextRun.Value.TotalSeconds >= 0)
+                                        if (latestAlarm.RemainingTimeToNextRun.Value.TotalSeconds >= 0)
                                         {
-                                            strRemaining = GetAlarmStr(ssas.RemainingTimeToNextRun.Value);
+                                            strRemaining = GetAlarmStr(latestAlarm.RemainingTimeToNextRun.Value);
                                         }
                                         else
                                         {
-                                            strRemaining = GetAlarmStr(ssas.RemainingTimeToNextRun.Value.Negate());
+                                            strRemaining = GetAlarmStr(latestAlarm.RemainingTimeToNextRun.Value.Negate());
                                         }
                                     }
                                    
@@ -349,7 +349,7 @@ namespace Almenix.Ce.Controls
                                         ItemAlignment.MiddleLeft, UnitFont, UnitFont, SetValueColor,
                                         IsAlarmActive ? AlarmValueBackColor : ValueBackColor, true, strRemaining);
 
-                                        if (ssas.RemainingTimeToNextRun.HasValue && (ssas.RemainingTimeToNextRun.Value.TotalSeconds >= 0))
+                                        if (latestAlarm.RemainingTimeToNextRun.HasValue && (latestAlarm.RemainingTimeToNextRun.Value.TotalSeconds >= 0))
                                             DrawIntoRegion(gr, new Rectangle(setLeft, setTop, setWidth, setHeight), ItemAlignment.MiddleLeft, Properties.Resources.Alert_01_24x24);
                                         else
                                         {

@@ -119,8 +119,8 @@ namespace Almenix.Ce.Controls
                 var top = 0;
 
                 // draw title
-                int titleWidth = (Height * ValueOffsetsPercentage.Top) / 100;
-                var titleRect = new Rectangle(top + 2, left, Width, titleWidth);
+                int titleHeight = (Height * ValueOffsetsPercentage.Top) / 100;
+                var titleRect = new Rectangle(left + 2, top, Width, titleHeight);
 
                 // "(AT)" is appended to the title only while the linked channel reports auto-tune
                 // active.
