@@ -196,40 +196,40 @@ namespace Almenix.Ce.Controls
 
             System.Drawing.Point position = new Point();
             using (Pen pen = new Pen(this.BorderColor, this.Border))
-            using (Pen pen1 = new Pen(Color.Gainsboro, this.Border))
-            using (Pen pen3 = new Pen(Color.Gray, 2))
+            using (Pen disabledPen = new Pen(Color.Gainsboro, this.Border))
+            using (Pen pushedPen = new Pen(Color.Gray, 2))
             using (SolidBrush fontBrush = new SolidBrush(this.ForeColor))
-            using (SolidBrush fontBrush1 = new SolidBrush(Color.Gainsboro))
-            using (Font systemFontB = new Font(font.Name, font.Size, font.Style))
-            using (Font systemFont = new Font(font.Name, font.Size - 1, font.Style))
+            using (SolidBrush disabledFontBrush = new SolidBrush(Color.Gainsboro))
+            using (Font pushedFont = new Font(font.Name, font.Size, font.Style))
+            using (Font releasedFont = new Font(font.Name, font.Size - 1, font.Style))
             {
                 if (!this._pushed)
                 {
-                    gr.DrawRectangle(Enabled ? pen : pen1, 0, 0, this.ClientRectangle.Width - 1, this.ClientRectangle.Height - 1);
+                    gr.DrawRectangle(Enabled ? pen : disabledPen, 0, 0, this.ClientRectangle.Width - 1, this.ClientRectangle.Height - 1);
                     // When the button is not pushed, it uses a font 1 pt smaller. When pushed, it
                     // uses the full size, so the text appears to grow on press.
-                    font = systemFont;
+                    font = releasedFont;
                 }
                 else
                 {
-                    gr.DrawRectangle(Enabled ? pen : pen1, this.ClientRectangle);
-                    gr.DrawRectangle(pen3, 1, 1, this.ClientRectangle.Width-2, this.ClientRectangle.Height - 2);
-                    font = systemFontB;
+                    gr.DrawRectangle(Enabled ? pen : disabledPen, this.ClientRectangle);
+                    gr.DrawRectangle(pushedPen, 1, 1, this.ClientRectangle.Width-2, this.ClientRectangle.Height - 2);
+                    font = pushedFont;
                 }
 
                 if (Image != null)
                 {
-                    using ImageAttributes ia = new ImageAttributes();
+                    using ImageAttributes imageAttributes = new ImageAttributes();
                     // The top-left pixel's colour is treated as transparent across the whole
                     // image. This requires Image to be a Bitmap, or the cast throws.
-                    ia.SetColorKey(((Bitmap)Image).GetPixel(0, 0), ((Bitmap)Image).GetPixel(0, 0));
+                    imageAttributes.SetColorKey(((Bitmap)Image).GetPixel(0, 0), ((Bitmap)Image).GetPixel(0, 0));
 
                     Size imageSize = Image.Size;
                     position = ControlUtils.GetLocation(ClientRectangle.Size, imageSize, _imageAlign, this.Padding);
 
                     gr.DrawImage(Enabled ? Image : ConvertToGrayscale((Bitmap)Image),
                                     new Rectangle(position.X, position.Y, Image.Width, Image.Height), 0, 0,
-                                    Image.Width, Image.Height, GraphicsUnit.Pixel, ia);
+                                    Image.Width, Image.Height, GraphicsUnit.Pixel, imageAttributes);
                 }
                 if (!string.IsNullOrEmpty(Text))
                 {
@@ -240,8 +240,8 @@ namespace Almenix.Ce.Controls
                     {
                         // The whole multi-line text is measured once to place the block as a unit.
                         // Each line is then aligned horizontally within that block.
-                        SizeF imageSize = gr.MeasureString(Text, font);
-                        Size strSize = new Size((int)imageSize.Width, (int)imageSize.Height);
+                        SizeF blockSize = gr.MeasureString(Text, font);
+                        Size strSize = new Size((int)blockSize.Width, (int)blockSize.Height);
                         position = ControlUtils.GetLocation(ClientRectangle.Size, strSize, _textAlign, this.Padding);
 
                         // With more than one line, the block is moved up by 8 px.
@@ -250,7 +250,7 @@ namespace Almenix.Ce.Controls
                         {
                             string text = textToWrite[i];
                             SizeF textSize = gr.MeasureString(text, font);
-                            Size tTextSize=new Size((int)textSize.Width, (int)textSize.Height);
+                            Size lineSize=new Size((int)textSize.Width, (int)textSize.Height);
 
                             // Only the horizontal part of TextAlign applies inside the block,
                             // because the vertical placement comes from the block position.
@@ -270,12 +270,12 @@ namespace Almenix.Ce.Controls
                                 alignment = ItemAlignment.MiddleRight;
                             }
 
-                            Point textLocation = ControlUtils.GetLocation(strSize, tTextSize, alignment, new Padding(0, 0, -3, 0));
+                            Point textLocation = ControlUtils.GetLocation(strSize, lineSize, alignment, new Padding(0, 0, -3, 0));
 
 
                             // Lines are stacked using the current line's own measured height.
                             // Disabled text is drawn in Gainsboro.
-                            gr.DrawString(text, font, Enabled ? fontBrush : fontBrush1, position.X + textLocation.X, position.Y + textLocation.Y + i*tTextSize.Height - yShift);
+                            gr.DrawString(text, font, Enabled ? fontBrush : disabledFontBrush, position.X + textLocation.X, position.Y + textLocation.Y + i*lineSize.Height - yShift);
                         }
 
                     }

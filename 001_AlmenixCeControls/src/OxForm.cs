@@ -18,11 +18,11 @@ namespace Almenix.Ce.Controls
         {
             get
             {
-                return _fse;
+                return _fullScreenEngine;
             }
         }
 
-        private readonly FullScreenEngine _fse = new FullScreenEngine();
+        private readonly FullScreenEngine _fullScreenEngine = new FullScreenEngine();
 
         private Bitmap _backgroundImage = null;
 
@@ -63,11 +63,11 @@ namespace Almenix.Ce.Controls
 
                 if (combo != null)
                 {
-                    combo.IterateControls(innerControls =>
+                    combo.IterateControls(innerControl =>
                     {
-                        if (innerControls.GetType() == typeof(VScrollBar))
+                        if (innerControl.GetType() == typeof(VScrollBar))
                         {
-                            innerControls.Width = 100;
+                            innerControl.Width = 100;
                         }
                     });
                 }
@@ -80,7 +80,7 @@ namespace Almenix.Ce.Controls
             {
                 // Full screen is applied only if the form is still maximized here. A form set to
                 // another state before loading keeps its border and size.
-                _fse.SetFullScreen(this, true, FormWindowState.Maximized, FormBorderStyle.None);
+                _fullScreenEngine.SetFullScreen(this, true, FormWindowState.Maximized, FormBorderStyle.None);
             }
 
             // This runs before base.OnLoad raises Load, so combo boxes added by Load handlers are

@@ -12,7 +12,7 @@ namespace Almenix.Ce.Controls
     {
         int _borderSize;
         Color _borderColor = Color.Black;
-        Size _clientSize = new Size(0, 0);
+        Size _fittedSize = new Size(0, 0);
 
         bool _fitTextToControl;
         ItemAlignment _textAlignment = ItemAlignment.MiddleCenter;
@@ -80,17 +80,17 @@ namespace Almenix.Ce.Controls
             {
                 // The font is only recalculated when the size changes since the last fit. Changing
                 // Text or turning fitting on without resizing keeps the previously fitted font.
-                if (_clientSize.Width != Width || _clientSize.Height != Height)
+                if (_fittedSize.Width != Width || _fittedSize.Height != Height)
                 {
                     // Font sizes from 10 to 150 are tried against the client area. The fitted font
                     // then replaces Font itself.
-                    Font resFont = e.Graphics.GetAppropriateFont(10, 150, new Size
+                    Font fittedFont = e.Graphics.GetAppropriateFont(10, 150, new Size
                     {
                         Width = ClientRectangle.Size.Width,
                         Height = ClientRectangle.Size.Height
                     }, this.Text, Font, out _);
-                    _clientSize = new Size(Width, Height);
-                    Font = resFont;
+                    _fittedSize = new Size(Width, Height);
+                    Font = fittedFont;
                 }
             }
 

@@ -173,7 +173,7 @@ namespace Almenix.Ce.Controls
             }
         }
 
-        #region Utilites drawin
+        #region Drawing utilities
 
         /// <summary>
         /// Places an inner box within an outer one. Left and top alignments use the padding edge,

@@ -108,12 +108,12 @@ namespace Almenix.Ce.Controls
         private void PaintControl(Graphics gr)
         {
             //Draw Values
-            int width = Width / Columns;
-            int height = Height / Rows;
+            int cellWidth = Width / Columns;
+            int cellHeight = Height / Rows;
 
             using (Pen borderPen = new Pen(Color.Gray, 1))
-            using (Pen numBorderPen = new Pen(Color.Gray, 0))
-            using (SolidBrush numFillBrush = new SolidBrush(Color.Black))
+            using (Pen noBorderPen = new Pen(Color.Gray, 0))
+            using (SolidBrush textBrush = new SolidBrush(Color.Black))
             using (SolidBrush fillBrush = new SolidBrush(Color.White))
             using (Font font = new Font("Tahoma", 10, FontStyle.Regular))
             using (Font numFont = new Font("Tahoma", 20, FontStyle.Regular))
@@ -128,14 +128,14 @@ namespace Almenix.Ce.Controls
                         if (_channelList != null && _channelList.Count > index)
                         {
                             DrawText(gr, _channelList[index].Name,
-                                new Rectangle(c * width, r * height, width, height),
-                                borderPen, numFillBrush, fillBrush, font,
+                                new Rectangle(c * cellWidth, r * cellHeight, cellWidth, cellHeight),
+                                borderPen, textBrush, fillBrush, font,
                                 ItemAlignment.TopLeft, false);
                             // The invariant culture keeps the decimal point the same whatever the
                             // user's regional settings are.
                             DrawText(gr, _channelList[index].Value.ToString(CultureInfo.InvariantCulture),
-                                new Rectangle(c * width, r * height, width, height),
-                                numBorderPen, numFillBrush,null, numFont,
+                                new Rectangle(c * cellWidth, r * cellHeight, cellWidth, cellHeight),
+                                noBorderPen, textBrush,null, numFont,
                                 ItemAlignment.MiddleCenter, false);
                         }
                     }

@@ -265,15 +265,15 @@ namespace Almenix.Ce.Controls
 
                     // Integer arithmetic truncates here. For example, a Width of 150 at 60% puts
                     // the bar at x = 90, and the bar's own width is always a quarter of Width.
-                    int barWidth = this.Width * PartPercentiles[0] / 100;
+                    int barLeft = this.Width * PartPercentiles[0] / 100;
                     int topPartHeight = this.Height * PartPercentiles[2] / 100;
                     int bottomPartHeight = this.Height * PartPercentiles[3] / 100;
-                    int barRealWith = this.Width / 4;
+                    int barWidth = this.Width / 4;
                     int barHeight = this.Height - (topPartHeight + bottomPartHeight);
 
                     // The ticks are drawn before the range check, so the scale still appears when
                     // the bar is empty.
-                    PaintTics(gr, barHeight, barWidth, topPartHeight);
+                    PaintTics(gr, barHeight, barLeft, topPartHeight);
 
                     decimal minimum = LinkedChannel.Minimum;
                     decimal maximum = LinkedChannel.Maximum;
@@ -283,9 +283,9 @@ namespace Almenix.Ce.Controls
                     // but no markers and no unit.
                     if ((maximum - minimum) == 0 || LinkedChannel.ChannelStatus == ChannelStatus.Error)
                     {
-                        gr.FillRectangle(emptyBrush, barWidth, topPartHeight, barRealWith, barHeight);
-                        gr.FillRectangle(filledBrush, barWidth, 0, barRealWith, 0);
-                        gr.DrawRectangle(pen, barWidth, topPartHeight, barRealWith, barHeight);
+                        gr.FillRectangle(emptyBrush, barLeft, topPartHeight, barWidth, barHeight);
+                        gr.FillRectangle(filledBrush, barLeft, 0, barWidth, 0);
+                        gr.DrawRectangle(pen, barLeft, topPartHeight, barWidth, barHeight);
 
                         if (!String.IsNullOrEmpty(Title))
                         {
@@ -317,19 +317,19 @@ namespace Almenix.Ce.Controls
                     int alarmLowerLevel = topPartHeight + (barHeight - (int)((LowerAlarmAdjusted - minimum) * barHeight / (maximum - minimum)));
                     int alarmHighLevel = topPartHeight + (barHeight - (int)((HigherAlarmAdjusted - minimum) * barHeight / (maximum - minimum)));
 
-                    gr.FillRectangle(emptyBrush, barWidth, topPartHeight, barRealWith, barHeight);
-                    gr.FillRectangle(filledBrush, barWidth, valueShift, barRealWith, (int) adjustedValue);
+                    gr.FillRectangle(emptyBrush, barLeft, topPartHeight, barWidth, barHeight);
+                    gr.FillRectangle(filledBrush, barLeft, valueShift, barWidth, (int) adjustedValue);
 
 
-                    gr.DrawRectangle(pen, barWidth, topPartHeight, barRealWith, barHeight);
-                    gr.FillPolygon(new SolidBrush(Color.Black), new System.Drawing.Point[] { new Point(barWidth + barRealWith, valueShift) });
+                    gr.DrawRectangle(pen, barLeft, topPartHeight, barWidth, barHeight);
+                    gr.FillPolygon(new SolidBrush(Color.Black), new System.Drawing.Point[] { new Point(barLeft + barWidth, valueShift) });
 
                     // The gray triangle marks the current value. The red and yellow triangles mark
                     // the lower and upper alarm levels. All of them point left, onto the bar's
                     // right edge.
-                    DrawTriangle(gr, Color.Gray, Color.Gray, new Point(barWidth + barRealWith, valueShift), 12);
-                    DrawTriangle(gr, Color.Red, Color.Red, new Point(barWidth + barRealWith, alarmLowerLevel), 12);
-                    DrawTriangle(gr, Color.Yellow, Color.Yellow, new Point(barWidth + barRealWith, alarmHighLevel), 12);
+                    DrawTriangle(gr, Color.Gray, Color.Gray, new Point(barLeft + barWidth, valueShift), 12);
+                    DrawTriangle(gr, Color.Red, Color.Red, new Point(barLeft + barWidth, alarmLowerLevel), 12);
+                    DrawTriangle(gr, Color.Yellow, Color.Yellow, new Point(barLeft + barWidth, alarmHighLevel), 12);
 
 
 

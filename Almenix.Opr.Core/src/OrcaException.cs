@@ -49,7 +49,7 @@ namespace Almenix.Opr.Core
 
         #endregion
 
-        #region Propeties
+        #region Properties
 
         public string ErrorCode { get { return _errorCode; } set { _errorCode = value; } }
         public string UserFriendlyMessage { get { return _userFriendlyMessage; } set { _userFriendlyMessage = value; } }
