@@ -271,7 +271,7 @@ namespace Almenix.Ce.Controls
                 if (!string.IsNullOrEmpty(ch))
                 {
                     button.Visible = true;
-                    button.Text = ch.ToString(CultureInfo.InvariantCulture);
+                    button.Text = ch;
                 }
                 else
                 {

@@ -344,7 +344,7 @@ namespace Almenix.Ce.Controls
             this.KeyPreview = true;
             this.Name = "OxCustomKeyboardS2";
             this.Text = "MessageViewer";
-            this.Load += new System.EventHandler(this.LoginForm_Load);
+            this.Load += new System.EventHandler(this.OxCustomKeyboardS2_Load);
             this.panel1.ResumeLayout(false);
             this.oxPanel1.ResumeLayout(false);
             this.ResumeLayout(false);

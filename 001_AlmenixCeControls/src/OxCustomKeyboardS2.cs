@@ -97,7 +97,7 @@ namespace Almenix.Ce.Controls
             textBoxValue.SelectAll();
         }
 
-        private void LoginForm_Load(object sender, EventArgs e)
+        private void OxCustomKeyboardS2_Load(object sender, EventArgs e)
         {
             // Forces the height to 250, matching the designed client size, and centres the form on
             // the primary screen.
@@ -274,7 +274,7 @@ namespace Almenix.Ce.Controls
                 if (!string.IsNullOrEmpty(charToAdd))
                 {
                     button.Visible = true;
-                    button.Text = charToAdd.ToString(CultureInfo.InvariantCulture);
+                    button.Text = charToAdd;
                 }
                 else
                 {

@@ -635,7 +635,7 @@ namespace Almenix.Ce.Controls
             this.Location = new System.Drawing.Point(0, 0);
             this.Name = "OxNumericInput";
             this.Text = "MessageViewer";
-            this.Load += new System.EventHandler(this.LoginForm_Load);
+            this.Load += new System.EventHandler(this.OxNumericInput_Load);
             this.panelOuterContainer.ResumeLayout(false);
             this.oxPanel1.ResumeLayout(false);
             this.ResumeLayout(false);

@@ -41,7 +41,7 @@ namespace Almenix.Ce.Controls
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void LoginForm_Load(object sender, EventArgs e)
+        private void OxNumericInput_Load(object sender, EventArgs e)
         {
             Location = new Point((Screen.PrimaryScreen.Bounds.Width - Width)/2,
                                  (Screen.PrimaryScreen.Bounds.Height - Height)/2);
@@ -100,16 +100,16 @@ namespace Almenix.Ce.Controls
             {
                 var button = (OxButton)sender;
 
-                var ss = textBoxValue.SelectionStart;
-                var sl = textBoxValue.SelectionLength;
+                var selectionStart = textBoxValue.SelectionStart;
+                var selectionLength = textBoxValue.SelectionLength;
 
-                var val = textBoxValue.Text;
+                var text = textBoxValue.Text;
 
                 // A selection is deleted before any key except "-", so the first digit pressed
                 // after Init replaces the preselected value instead of appending to it.
-                if (sl > 0 && button.Tag.ToString() != "-")
+                if (selectionLength > 0 && button.Tag.ToString() != "-")
                 {
-                    textBoxValue.Text = val.Substring(0, ss) + val.Substring(ss + sl);
+                    textBoxValue.Text = text.Substring(0, selectionStart) + text.Substring(selectionStart + selectionLength);
                 }
 
                 if (button.Tag.ToString() == ".")
