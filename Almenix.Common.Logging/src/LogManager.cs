@@ -94,7 +94,7 @@ namespace Almenix.Common.Logging
                         break;
                 }
             }
-            catch (Exception ex2)
+            catch (Exception writeError)
             {
                 try
                 {
@@ -103,7 +103,7 @@ namespace Almenix.Common.Logging
                     EventLogManager elm = failureLog ?? (failureLog = new EventLogManager("EventLogger", new EventLogManagerOptions()));
 
                     // Only the exception is recorded; the original message is lost.
-                    elm.Write(LogType.Error, "", ex2);
+                    elm.Write(LogType.Error, "", writeError);
                 }
                 catch { }
             }
